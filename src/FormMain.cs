@@ -12,11 +12,370 @@ using System.Net.Http;
 using System.Text.Json;
 using DocConverter.Models;
 using DocConverter.UI;
+using DocConverter.Formats;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace DocConverter
 {
     public partial class FormMain : Form
     {
+        public const int DEFAULT_TIMEOUT = 3600;
+        private const string ColFullPathName = "colFullPath";
+        private const string PdfColFullPathName = "colPdfFullPath";
+
+        private bool _isPdfExtractMode;
+        private bool isConverting;
+        private bool isHoveringIcon;
+        private bool isHoveringAddFiles;
+        private Rectangle placeholderIconRect;
+        private Rectangle placeholderAddFilesRect;
+        private System.Windows.Forms.Timer _counterFlashTimer;
+        private Color _counterFlashFrom;
+        private int _counterFlashStep;
+        private System.Windows.Forms.Timer estimationTimer;
+        private System.Windows.Forms.Timer _spinnerTimer;
+        private int _spinnerFrame;
+        private CancellationTokenSource _conversionCts;
+        private readonly QueueManager _queueManager = new QueueManager();
+        private ConversionStats stats = new ConversionStats();
+        private readonly Stopwatch _runWatch = new Stopwatch();
+        private readonly FilePreview _preview = new FilePreview();
+        private readonly PreviewTarget _previewTarget;
+
+        // One file list and one duplicate index per grid: Document-to-PDF and PDF-to-Document.
+        private readonly List<FileInfo> _files = new List<FileInfo>();
+        private readonly List<FileInfo> _pdfFiles = new List<FileInfo>();
+        private readonly HashSet<string> _fileIndex = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private readonly HashSet<string> _pdfFileIndex = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        private DataGridView ActiveGrid => _isPdfExtractMode ? dgvPdfFiles : dgvFiles;
+        private List<FileInfo> ActiveFiles => _isPdfExtractMode ? _pdfFiles : _files;
+        private string ActiveColFullPath => _isPdfExtractMode ? PdfColFullPathName : ColFullPathName;
+
+        /// <summary>
+        /// The index is rebuilt when files reached the list without it (dialog, drop, import),
+        /// so a file already listed is never added twice.
+        /// </summary>
+        private HashSet<string> ActiveFileIndex
+        {
+            get
+            {
+                var index = _isPdfExtractMode ? _pdfFileIndex : _fileIndex;
+                if (index.Count != ActiveFiles.Count)
+                {
+                    index.Clear();
+                    index.UnionWith(ActiveFiles.Select(f => f.FullName));
+                }
+                return index;
+            }
+        }
+
+        public FormMain()
+        {
+            InitializeComponent();
+            _previewTarget = new PreviewTarget(previewDoc, previewTXT, msg => UpdateLog(msg, true));
+
+            SetupDragDrop();
+            AddGridContextMenu();
+            InitializeLanguageMenu();
+            AddLanguageButton();
+            RemoveDuplicateStatusStrips();
+
+            // The PDF grid and its buttons share the handlers of the Document grid.
+            dgvPdfFiles.Paint += dgvPdfFiles_Paint;
+            dgvPdfFiles.MouseMove += dgvPdfFiles_MouseMove;
+            dgvPdfFiles.MouseClick += dgvPdfFiles_MouseClick;
+            dgvPdfFiles.MouseLeave += dgvPdfFiles_MouseLeave;
+            dgvPdfFiles.CellClick += dgvFiles_CellClick;
+            dgvPdfFiles.CellDoubleClick += dgvFiles_CellDoubleClick;
+            dgvPdfFiles.CellFormatting += dgvFiles_CellFormatting;
+            foreach (var grid in new[] { dgvFiles, dgvPdfFiles })
+            {
+                grid.SortCompare += DgvFiles_SortCompare;
+                grid.SelectionChanged += dgvFiles_SelectionChanged;
+            }
+            btnPdfDelete.Click += btnDelete_Click;
+            btnPdfExport.Click += btnExport_Click;
+            btnPdfLoadList.Click += btnLoadList_Click;
+            btnPdfClearGrid.Click += btnClearGrid_Click;
+            btnPdfPauseResume.Click += btnPauseResume_Click;
+            btnPdfCancelQueue.Click += btnCancelQueue_Click;
+
+            _queueManager.OnStatusChanged += QueueManager_OnStatusChanged;
+            _queueManager.OnProgressChanged += (done, total) => UpdateUI(() => UpdateProgress(done));
+            _queueManager.OnFileCompleted += QueueManager_OnFileCompleted;
+
+            ApplyTheme();
+            UpdateUIForCurrentLanguage();
+        }
+
+        private void FormMain_Load(object sender, EventArgs e)
+        {
+            SwitchToConvertMode();
+            ApplyOutputDefaults();
+            UpdateLog(LanguageManager.GetString("txtStartingSession"));
+            if (!DependencyChecker.CheckSyncfusionLicense())
+                UpdateLog(LanguageManager.GetString("txtSyncfusionLicenseNotValidated"), true);
+        }
+
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (isConverting)
+            {
+                if (MessageBox.Show(LanguageManager.GetString("txtConversionInProgressQuit"), LanguageManager.GetString("txtConfirmation"),
+                        MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                CancelConversion();
+            }
+            CleanupResources();
+        }
+
+        /// <summary>
+        /// The output folder and format boxes take the defaults of the settings.
+        /// </summary>
+        private void ApplyOutputDefaults()
+        {
+            var settings = GlobalConfig.Settings;
+            txtOutputFolder.Text = settings.SourceFolder ? "" : settings.DefaultDestinationFolder;
+            if (!_isPdfExtractMode && cmbOutputFileType.Items.Contains(settings.DefaultFormat))
+                cmbOutputFileType.SelectedItem = settings.DefaultFormat;
+        }
+
+        /// <summary>
+        /// Called after the Settings window saved: refreshes the copies of the settings, the
+        /// language, the labels that show settings and the theme.
+        /// </summary>
+        private void ApplySettings()
+        {
+            var settings = GlobalConfig.Settings;
+            fitSheetOnOnePage = settings.FitSheetOnOnePage;
+            individualPerWorksheet = settings.IndividualPerWorksheet;
+            workbookAll = settings.WorkbookAll;
+            firstWorksheet = settings.FirstWorksheet;
+            orientationLandscape = settings.OrientationLandscape;
+            paperSize = settings.PaperSize;
+
+            LanguageManager.SetLanguage(settings.Language);
+            ApplyOutputDefaults();
+            ApplyTheme();
+            SetSidebarActive(_isPdfExtractMode ? btnModePdfExtract : btnModeConvert);
+            UpdateUIForCurrentLanguage();
+        }
+
+        /// <summary>
+        /// The Convert button is usable only with files listed and no run going on.
+        /// </summary>
+        private void UpdateConvertButtonImmediately()
+        {
+            var theme = ThemeManager.Current;
+            btnConvert.Enabled = !isConverting && ActiveFiles.Count > 0;
+            btnConvert.BackColor = isConverting ? theme.AccentGold : theme.ConvertButtonIdle;
+            btnConvert.FlatAppearance.MouseOverBackColor = isConverting ? theme.AccentGold : theme.ConvertButtonIdleHover;
+        }
+
+        private async void btnConvert_Click(object sender, EventArgs e)
+        {
+            await RunConversionAsync();
+        }
+
+        /// <summary>
+        /// Converts every file of the active list through the queue. Files are grouped by their
+        /// output folder and each group runs with the max-jobs setting, so parallel jobs never
+        /// share FormMain.outputFolder with another folder.
+        /// </summary>
+        private async Task RunConversionAsync()
+        {
+            if (isConverting)
+                return;
+            var files = ActiveFiles.ToList();
+            if (files.Count == 0)
+            {
+                MessageBox.Show(LanguageManager.GetString("txtNoFilesToConvert"), LanguageManager.GetString("txtInformation"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            var settings = GlobalConfig.Settings;
+            string chosenFolder = txtOutputFolder.Text.Trim();
+            bool toSourceFolder = settings.SourceFolder || chosenFolder.Length == 0;
+            outputFormat = cmbOutputFileType.Text;
+            if (!DependencyChecker.CheckDiskSpace(toSourceFolder ? files[0].FullName : chosenFolder))
+                UpdateLog(LanguageManager.GetString("txtLowDiskSpace"), true);
+
+            isConverting = true;
+            _conversionCts?.Dispose();
+            _conversionCts = new CancellationTokenSource();
+            stats = new ConversionStats { TotalFiles = files.Count };
+            foreach (var file in files)
+                SetFileStatus(file.Name, ConversionStatus.Pending);
+            toolStripProgressBar.Maximum = files.Count;
+            UpdateProgress(0);
+            UpdateStatistics();
+            UpdateConvertButtonImmediately();
+            StartRunTimers();
+            UpdateLog($"{LanguageManager.GetString("txtConversionStarting")} ({files.Count} {LanguageManager.GetString("txtFiles")}, {outputFormat})");
+
+            _queueManager.Clear();
+            _queueManager.SetMaxParallelJobs(settings.MaxThreads > 0 ? settings.MaxThreads : 3);
+            foreach (var group in files.GroupBy(f => toSourceFolder ? f.DirectoryName : chosenFolder, StringComparer.OrdinalIgnoreCase))
+            {
+                if (_conversionCts.IsCancellationRequested)
+                    break;
+                outputFolder = group.Key;
+                _queueManager.AddFiles(group);
+                await _queueManager.StartProcessingAsync(ConvertQueuedFile);
+            }
+
+            StopRunTimers();
+            stats.TotalTime = _runWatch.Elapsed;
+            if (_conversionCts.IsCancellationRequested)
+            {
+                // Rows that never started keep no "waiting" status after a cancel.
+                var done = new HashSet<string>(_queueManager.GetProcessedFiles().Concat(_queueManager.GetFailedFiles()).Select(f => f.FullName));
+                foreach (var file in files.Where(f => !done.Contains(f.FullName)))
+                    SetFileStatus(file.Name, ConversionStatus.Cancelled);
+            }
+            isConverting = false;
+            UpdateStatistics();
+            UpdateConvertButtonImmediately();
+            string pauseText = LanguageManager.GetString("BtnPause");
+            btnPauseResume.Text = pauseText;
+            btnPdfPauseResume.Text = pauseText;
+            statusLabel.Text = LanguageManager.GetString(_conversionCts.IsCancellationRequested ? "txtConversionCanceled" : "txtCompleted");
+            UpdateLog($"{LanguageManager.GetString("txtConversionCompleted")} {stats.SuccessCount} {LanguageManager.GetString("txtSuccessful")}, " +
+                      $"{stats.ErrorCount} {LanguageManager.GetString("txtErrors")}, {stats.TotalTime:hh\\:mm\\:ss}", stats.ErrorCount > 0);
+        }
+
+        /// <summary>
+        /// Runs on a queue worker: converts one file with its own converter and records it in
+        /// the history.
+        /// </summary>
+        private FileConversionResult ConvertQueuedFile(FileInfo file)
+        {
+            var token = _conversionCts.Token;
+            token.ThrowIfCancellationRequested();
+            SetFileStatus(file.Name, ConversionStatus.InProgress);
+
+            string error = null;
+            var started = DateTime.Now;
+            var watch = Stopwatch.StartNew();
+            bool success;
+            using (var converter = new SyncfusionConverter())
+            {
+                converter.SetImgResolutionDPI(GlobalConfig.Settings.ImgDPI, GlobalConfig.Settings.ImgResolution);
+                converter.SetCancellationToken(token);
+                success = converter.ConvertFile(file, UpdateFileStatus, (message, isError) =>
+                {
+                    if (isError) error = message;
+                    UpdateLog(message, isError);
+                });
+            }
+
+            ConversionHistory.AddRecord(new ConversionHistory.ConversionRecord
+            {
+                DateOp = started,
+                SourceFile = file.FullName,
+                OutputFile = Path.Combine(outputFolder, Path.GetFileNameWithoutExtension(file.Name) + "." + outputFormat.ToLowerInvariant()),
+                Format = outputFormat,
+                Success = success,
+                Duration = watch.Elapsed,
+                FileSize = file.Length,
+                ErrorMessage = success ? null : error
+            });
+            return new FileConversionResult { File = file, Success = success, IsCancelled = token.IsCancellationRequested, ErrorMessage = error };
+        }
+
+        private void QueueManager_OnFileCompleted(FileConversionResult result)
+        {
+            var status = result.Success ? ConversionStatus.Success
+                : result.IsCancelled ? ConversionStatus.Cancelled : ConversionStatus.Error;
+            SetFileStatus(result.File.Name, status, result.ErrorMessage);
+            UpdateUI(() =>
+            {
+                if (result.Success) stats.SuccessCount++;
+                else stats.ErrorCount++;
+                UpdateStatistics();
+            });
+        }
+
+        private void QueueManager_OnStatusChanged(QueueStatus status)
+        {
+            string key = status switch
+            {
+                QueueStatus.Starting => "txtConversionStarting",
+                QueueStatus.Paused => "txtPaused",
+                QueueStatus.Pausing => "txtPausing",
+                QueueStatus.Resuming => "txtResuming",
+                QueueStatus.Cancelled => "txtCancelled",
+                QueueStatus.Completed => "txtCompleted",
+                _ => "txtReady"
+            };
+            UpdateUI(() => statusLabel.Text = LanguageManager.GetString(key));
+        }
+
+        private void CancelConversion()
+        {
+            if (!isConverting)
+                return;
+            _conversionCts?.Cancel();
+            _queueManager.Cancel();
+            UpdateLog(LanguageManager.GetString("txtConversionCanceled"), true);
+        }
+
+        private void UpdateProgress(int done)
+        {
+            toolStripProgressBar.Value = Math.Min(done, toolStripProgressBar.Maximum);
+            progressLabel.Text = $"{done}/{stats.TotalFiles}";
+        }
+
+        private void UpdateStatistics()
+        {
+            stats.TotalTime = _runWatch.Elapsed;
+            lblStatsSuccess.Text = $"{LanguageManager.GetString("txtSuccess")}: {stats.SuccessCount}";
+            lblStatsErrors.Text = $"{LanguageManager.GetString("txtErrors")}: {stats.ErrorCount}";
+            lblStatsTime.Text = $"{LanguageManager.GetString("txtDuration")}: {stats.TotalTime:hh\\:mm\\:ss}";
+            lblStatsSpeed.Text = $"{stats.FilesPerMinute:F1} {LanguageManager.GetString("txtFilesPerMinute")}";
+        }
+
+        /// <summary>
+        /// The spinner turns in the progress label; the estimation timer refreshes the
+        /// statistics and the time left, from the average time per finished file.
+        /// </summary>
+        private void StartRunTimers()
+        {
+            _runWatch.Restart();
+            _spinnerTimer = new System.Windows.Forms.Timer { Interval = 150 };
+            _spinnerTimer.Tick += (s, e) =>
+                statusLabel.Text = $"{_spinnerFrames[_spinnerFrame++ % _spinnerFrames.Length]} {LanguageManager.GetString(_queueManager.IsPaused ? "txtPaused" : "txtConversionInProgress")}";
+            estimationTimer = new System.Windows.Forms.Timer { Interval = 1000 };
+            estimationTimer.Tick += (s, e) =>
+            {
+                UpdateStatistics();
+                int done = stats.Processed;
+                if (done > 0)
+                {
+                    var left = TimeSpan.FromTicks(_runWatch.Elapsed.Ticks / done * (stats.TotalFiles - done));
+                    progressLabel.Text = $"{done}/{stats.TotalFiles} (~{left:hh\\:mm\\:ss})";
+                }
+            };
+            _spinnerTimer.Start();
+            estimationTimer.Start();
+        }
+
+        private void StopRunTimers()
+        {
+            _runWatch.Stop();
+            _spinnerTimer?.Dispose();
+            _spinnerTimer = null;
+            estimationTimer?.Dispose();
+            estimationTimer = null;
+        }
+
         /// <summary>
         /// Throttle les mises à jour UI - version simplifiée
         /// </summary>

@@ -1,0 +1,74 @@
+// Stand-in for GemBox.Document (DocumentModel, PdfLoadOptions): a PDF's text read page by page with
+// PdfPig (words grouped into lines by baseline) and written as a .docx with DocumentFormat.OpenXml.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DocumentFormat.OpenXml.Wordprocessing;
+using Syncfusion.DocIO.DLS;
+using UglyToad.PdfPig.Content;
+
+namespace GemBox.Document
+{
+    public enum PdfLoadType
+    {
+        HighFidelity
+    }
+
+    public class LoadOptions
+    {
+    }
+
+    public class PdfLoadOptions : LoadOptions
+    {
+        public PdfLoadType LoadType { get; set; }
+    }
+
+    public class DocumentModel
+    {
+        private readonly List<List<string>> _pages = new List<List<string>>();
+
+        public static DocumentModel Load(string path, LoadOptions options)
+        {
+            var model = new DocumentModel();
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(path))
+            {
+                foreach (Page page in pdf.GetPages())
+                    model._pages.Add(ReadLines(page));
+            }
+            return model;
+        }
+
+        // Each line of the page becomes a paragraph; a page break separates the pages.
+        public void Save(string path)
+        {
+            var paragraphs = new List<Paragraph>();
+            for (int i = 0; i < _pages.Count; i++)
+            {
+                if (i > 0)
+                    paragraphs.Add(new Paragraph(new Run(new Break { Type = BreakValues.Page })));
+                paragraphs.AddRange(_pages[i].Select(WordDocument.ToParagraph));
+            }
+            WordDocument.WriteDocx(path, paragraphs);
+        }
+
+        // Words whose baselines lie within half a word height of each other form one line, top to bottom.
+        private static List<string> ReadLines(Page page)
+        {
+            var lines = new List<List<Word>>();
+            foreach (Word word in page.GetWords().OrderByDescending(Baseline))
+            {
+                var last = lines.LastOrDefault();
+                if (last != null && Math.Abs(Baseline(last[0]) - Baseline(word)) <= Math.Max(1, word.BoundingBox.Height / 2))
+                    last.Add(word);
+                else
+                    lines.Add(new List<Word> { word });
+            }
+            return lines.Select(line => string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text))).ToList();
+        }
+
+        private static double Baseline(Word word)
+        {
+            return word.Letters[0].StartBaseLine.Y;
+        }
+    }
+}

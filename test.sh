@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds DocConverter in Release and runs its xunit tests under Mono on a virtual display.
+# The last line printed is "N passed, N failed"; the exit code is non-zero when a test fails.
+set -uo pipefail
+cd "$(dirname "$0")"
+
+dotnet build tests/DocConverter.Tests.csproj -c Release -nologo -v quiet || { echo "0 passed, 1 failed"; exit 1; }
+
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+config_home=$(mktemp -d)
+log=$(mktemp)
+XDG_CONFIG_HOME="$config_home" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" \
+    mono "$runner" tests/bin/Release/net48/DocConverter.Tests.dll -parallel none 2>&1 | tee "$log"
+rm -rf "$config_home"
+
+summary=$(grep -E "Total: [0-9]+" "$log" | tail -n 1)
+rm -f "$log"
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<< "$summary")
+failed=$(( $(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<< "$summary") + $(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<< "$summary") ))
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<< "$summary")
+if [ -z "$summary" ]; then total=0; failed=1; skipped=0; fi
+echo "$(( total - failed - skipped )) passed, $failed failed"
+[ "$failed" -eq 0 ]
