@@ -13,6 +13,7 @@ using System.Text.Json;
 using DocConverter.Models;
 using DocConverter.UI;
 using DocConverter.Formats;
+using DocConverter.UpdateServices;
 using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
@@ -118,6 +119,8 @@ namespace DocConverter
             UpdateLog(LanguageManager.GetString("txtStartingSession"));
             if (!DependencyChecker.CheckSyncfusionLicense())
                 UpdateLog(LanguageManager.GetString("txtSyncfusionLicenseNotValidated"), true);
+            if (GlobalConfig.Settings.AutoCheckUpdates)
+                _ = UpdateService.CheckAndPromptAsync(this, false);
         }
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -621,6 +624,7 @@ namespace DocConverter
         private void SetSidebarActive(Button activeBtn)
         {
             var theme = ThemeManager.Current;
+            lblModeTitre.Text = activeBtn.Text;
             foreach (Control ctrl in panelLeft.Controls)
             {
                 if (ctrl is Button btn && (btn == btnModeConvert || btn == btnModePdfExtract))

@@ -1,26 +1,51 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DocConverter;
 
 namespace DocConverter.Tests
 {
     /// <summary>
-    /// Opens the main window as Program does and reaches its private members, so tests run the
-    /// jobs through FormMain's own handlers.
+    /// Opens the main window as Program does, reaches its private members so tests run the jobs
+    /// through FormMain's own handlers, and answers the modal dialogs those handlers open.
     /// </summary>
     internal sealed class FormDriver : IDisposable
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly Timer _dialogCloser = new Timer { Interval = 50 };
 
         public FormDriver()
         {
+            Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dc-test-" + Guid.NewGuid().ToString("N"))).FullName;
             Form = new FormMain();
+            _dialogCloser.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal).ToList())
+                {
+                    var message = dialog.GetType().GetField("msgbox_text", Flags)?.GetValue(dialog) as string;
+                    Dialogs.Add(message ?? dialog.Text);
+                    dialog.DialogResult = Answer;
+                }
+            };
+            _dialogCloser.Start();
             Form.Show();
             Application.DoEvents();
         }
 
         public FormMain Form { get; }
+
+        /// <summary>A temporary folder for the test's files, deleted at the end.</summary>
+        public string Folder { get; }
+
+        /// <summary>Texts (or titles) of the dialogs shown, in order.</summary>
+        public List<string> Dialogs { get; } = new List<string>();
+
+        /// <summary>The button every dialog is answered with.</summary>
+        public DialogResult Answer { get; set; } = DialogResult.Cancel;
+
+        public string Log => Get<RichTextBox>("rtbLog").Text;
 
         public T Get<T>(string name)
         {
@@ -36,11 +61,28 @@ namespace DocConverter.Tests
             return result;
         }
 
-        public string Log => Get<RichTextBox>("rtbLog").Text;
+        /// <summary>Writes a file of the given size into the test folder.</summary>
+        public string MakeFile(string name, int size = 10)
+        {
+            string path = Path.Combine(Folder, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, Enumerable.Repeat((byte)'a', size).ToArray());
+            return path;
+        }
+
+        /// <summary>The full paths shown in the active grid, in row order.</summary>
+        public List<string> GridPaths()
+        {
+            var grid = Get<DataGridView>("ActiveGrid");
+            string column = Get<string>("ActiveColFullPath");
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[column].Value).ToList();
+        }
 
         public void Dispose()
         {
+            _dialogCloser.Dispose();
             Form.Dispose();
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }
 }
