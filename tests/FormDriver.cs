@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DocConverter.Tests
 {
@@ -19,6 +22,8 @@ namespace DocConverter.Tests
         public FormDriver()
         {
             Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dc-test-" + Guid.NewGuid().ToString("N"))).FullName;
+            // Continuations of the window's async handlers come back to this thread, as in the program.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form = new FormMain();
             _dialogCloser.Tick += (s, e) =>
             {
@@ -59,6 +64,20 @@ namespace DocConverter.Tests
             var result = typeof(FormMain).GetMethod(method, Flags).Invoke(Form, args);
             Application.DoEvents();
             return result;
+        }
+
+        /// <summary>Pumps the window's messages until the task has finished.</summary>
+        public void Wait(System.Threading.Tasks.Task task)
+        {
+            var limit = DateTime.Now.AddMinutes(2);
+            while (!task.IsCompleted && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Application.DoEvents();
+            Assert.True(task.IsCompleted);
+            task.GetAwaiter().GetResult();
         }
 
         /// <summary>Writes a file of the given size into the test folder.</summary>
