@@ -950,7 +950,6 @@ namespace DocConverter
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "DocConverter - Préférences";
             this.Load += new System.EventHandler(this.FormOptions_Load);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormOptions_DpiChanged);
             this.panelTitreOptions.ResumeLayout(false);
             this.panelTitreOptions.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -745,10 +745,6 @@ namespace DocConverter
             if (this.Right > area.Right) this.Left = area.Right - this.Width;
             if (this.Bottom > area.Bottom) this.Top = area.Bottom - this.Height;
         }
-        private void FormOptions_DpiChanged(object sender, DpiChangedEventArgs e)
-        {
-            OnDpiChanged(e);
-        }
 
         /// <summary>
         /// Unchecking either box leaves the other as it is, so both may be off, unlike the workbook

@@ -52,16 +52,22 @@ namespace DocConverter.Tests
 
         public string Log => Get<RichTextBox>("rtbLog").Text;
 
-        public T Get<T>(string name)
+        public T Get<T>(string name) => Field<T>(Form, name);
+
+        public object Call(string method, params object[] args) => Invoke(Form, method, args);
+
+        /// <summary>Reads a field or property of any window, private ones included.</summary>
+        public static T Field<T>(object target, string name)
         {
-            var field = typeof(FormMain).GetField(name, Flags);
-            if (field != null) return (T)field.GetValue(Form);
-            return (T)typeof(FormMain).GetProperty(name, Flags).GetValue(Form);
+            var field = target.GetType().GetField(name, Flags);
+            if (field != null) return (T)field.GetValue(target);
+            return (T)target.GetType().GetProperty(name, Flags).GetValue(target);
         }
 
-        public object Call(string method, params object[] args)
+        /// <summary>Calls a method of any window, private ones included, then lets it repaint.</summary>
+        public static object Invoke(object target, string method, params object[] args)
         {
-            var result = typeof(FormMain).GetMethod(method, Flags).Invoke(Form, args);
+            var result = target.GetType().GetMethod(method, Flags).Invoke(target, args);
             Application.DoEvents();
             return result;
         }
