@@ -448,7 +448,7 @@ namespace DocConverter
             // colFileName
             // 
             colFileName.HeaderText = "Fichiers";
-            colFileName.MinimumWidth = 190;
+            colFileName.MinimumWidth = 100;
             colFileName.Name = "colFileName";
             colFileName.ReadOnly = true;
             colFileName.Width = 190;
@@ -466,7 +466,7 @@ namespace DocConverter
             // colFullPath
             // 
             colFullPath.HeaderText = "Chemin";
-            colFullPath.MinimumWidth = 360;
+            colFullPath.MinimumWidth = 100;
             colFullPath.Name = ColFullPathName;
             colFullPath.ReadOnly = true;
             colFullPath.Width = 360;
@@ -474,7 +474,7 @@ namespace DocConverter
             // colStatus
             // 
             colStatus.HeaderText = "Status";
-            colStatus.MinimumWidth = 110;
+            colStatus.MinimumWidth = 80;
             colStatus.Name = "colStatus";
             colStatus.ReadOnly = true;
             colStatus.Width = 110;
@@ -1102,7 +1102,7 @@ namespace DocConverter
             // colPdfFileName
             // 
             this.colPdfFileName.HeaderText = "Fichiers";
-            this.colPdfFileName.MinimumWidth = 190;
+            this.colPdfFileName.MinimumWidth = 100;
             this.colPdfFileName.Name = "colPdfFileName";
             this.colPdfFileName.ReadOnly = true;
             this.colPdfFileName.Width = 190;
@@ -1120,7 +1120,7 @@ namespace DocConverter
             // colPdfFullPath
             // 
             this.colPdfFullPath.HeaderText = "Chemin";
-            this.colPdfFullPath.MinimumWidth = 360;
+            this.colPdfFullPath.MinimumWidth = 100;
             this.colPdfFullPath.Name = PdfColFullPathName;
             this.colPdfFullPath.ReadOnly = true;
             this.colPdfFullPath.Width = 360;
@@ -1128,7 +1128,7 @@ namespace DocConverter
             // colPdfStatus
             // 
             this.colPdfStatus.HeaderText = "Status";
-            this.colPdfStatus.MinimumWidth = 110;
+            this.colPdfStatus.MinimumWidth = 80;
             this.colPdfStatus.Name = "colPdfStatus";
             this.colPdfStatus.ReadOnly = true;
             this.colPdfStatus.Width = 110;

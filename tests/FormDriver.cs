@@ -72,17 +72,23 @@ namespace DocConverter.Tests
             return result;
         }
 
-        /// <summary>Pumps the window's messages until the task has finished.</summary>
-        public void Wait(System.Threading.Tasks.Task task)
+        /// <summary>Pumps the window's messages until the condition holds (two minutes at most).</summary>
+        public void WaitFor(Func<bool> condition)
         {
             var limit = DateTime.Now.AddMinutes(2);
-            while (!task.IsCompleted && DateTime.Now < limit)
+            while (!condition() && DateTime.Now < limit)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
             Application.DoEvents();
-            Assert.True(task.IsCompleted);
+            Assert.True(condition());
+        }
+
+        /// <summary>Pumps the window's messages until the task has finished.</summary>
+        public void Wait(System.Threading.Tasks.Task task)
+        {
+            WaitFor(() => task.IsCompleted);
             task.GetAwaiter().GetResult();
         }
 
