@@ -220,6 +220,7 @@ namespace DocConverter
             UpdateProgress(0);
             UpdateStatistics();
             UpdateConvertButtonImmediately();
+            SetRunButtons(true);
             StartRunTimers();
             UpdateLog($"{LanguageManager.GetString("txtConversionStarting")} ({files.Count} {LanguageManager.GetString("txtFiles")}, {outputFormat})");
 
@@ -246,12 +247,25 @@ namespace DocConverter
             isConverting = false;
             UpdateStatistics();
             UpdateConvertButtonImmediately();
+            SetRunButtons(false);
             string pauseText = LanguageManager.GetString("BtnPause");
             btnPauseResume.Text = pauseText;
             btnPdfPauseResume.Text = pauseText;
             statusLabel.Text = LanguageManager.GetString(_conversionCts.IsCancellationRequested ? "txtConversionCanceled" : "txtCompleted");
             UpdateLog($"{LanguageManager.GetString("txtConversionCompleted")} {stats.SuccessCount} {LanguageManager.GetString("txtSuccessful")}, " +
                       $"{stats.ErrorCount} {LanguageManager.GetString("txtErrors")}, {stats.TotalTime:hh\\:mm\\:ss}", stats.ErrorCount > 0);
+        }
+
+        /// <summary>
+        /// Pause and cancel act only during a run; once a run has started they stay in view.
+        /// </summary>
+        private void SetRunButtons(bool running)
+        {
+            foreach (var button in new[] { btnPauseResume, btnCancelQueue, btnPdfPauseResume, btnPdfCancelQueue })
+            {
+                button.Enabled = running;
+                button.Visible |= running;
+            }
         }
 
         /// <summary>

@@ -698,6 +698,8 @@ namespace DocConverter
         private async void btnCheckUpdateNow_Click(object sender, EventArgs e)
         {
             await UpdateService.CheckAndPromptAsync(this, true);
+            // The prompt may have turned the automatic check off.
+            checkBoxUpdate.Checked = GlobalConfig.Settings.AutoCheckUpdates;
         }
         ////////////////////////////////////////////////////////////////////////////
 

@@ -142,10 +142,12 @@ namespace DocConverter.Tests
                     Assert.False(run.IsCompleted);
                     Assert.Equal(LanguageManager.GetString("txtWaiting"), RowStatus(d, files[3]));
                     Assert.Equal(LanguageManager.GetString("BtnResume"), d.Get<Button>("btnPauseResume").Text);
+                    Assert.True(d.Get<Button>("btnPauseResume").Enabled && d.Get<Button>("btnPdfCancelQueue").Enabled);
 
                     d.Call("btnPauseResume_Click", null, EventArgs.Empty);
                     d.Wait(run);
                     Assert.Equal(4, d.Get<ConversionStats>("stats").SuccessCount);
+                    Assert.False(d.Get<Button>("btnPauseResume").Enabled);
                 }
                 finally
                 {

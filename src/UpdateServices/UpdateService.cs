@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Net.Http;
 using System.Security.Cryptography;
@@ -40,7 +41,7 @@ namespace DocConverter.UpdateServices
             catch (Exception ex)
             {
                 if (manual)
-                    Show(owner, "txtUpdateCheckFailed", ex.Message, true);
+                    Show(owner, "txtUpdateCheckFailed", ex.GetBaseException().Message, true);
                 return;
             }
 
@@ -125,7 +126,7 @@ namespace DocConverter.UpdateServices
             }
             catch (Exception ex)
             {
-                Show(owner, "txtDownloadInstallFailed", ex.Message, true);
+                Show(owner, "txtDownloadInstallFailed", ex.GetBaseException().Message, true);
                 return;
             }
 
@@ -146,7 +147,7 @@ namespace DocConverter.UpdateServices
             }
             catch (Exception ex)
             {
-                Show(owner, "txtCannotLaunchInstaller", ex.Message, true);
+                Show(owner, "txtCannotLaunchInstaller", ex.GetBaseException().Message, true);
             }
         }
 
@@ -171,40 +172,40 @@ namespace DocConverter.UpdateServices
                 MaximizeBox = false;
                 MinimizeBox = false;
                 ShowInTaskbar = false;
-                AutoSize = true;
-                AutoSizeMode = AutoSizeMode.GrowAndShrink;
-                Padding = new Padding(12);
                 BackColor = theme.FormBackground;
                 ForeColor = theme.FormForeground;
 
-                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
-                layout.Controls.Add(new Label
+                var message = new Label
                 {
                     AutoSize = true,
-                    Margin = new Padding(3, 3, 3, 12),
+                    Location = new Point(16, 16),
                     Text = LanguageManager.GetString("txtNewVersionAvailable") + Environment.NewLine + Environment.NewLine
                         + LanguageManager.GetString("txtCurrentVersion") + ": " + current + Environment.NewLine
                         + LanguageManager.GetString("txtNewVersion") + ": " + available + Environment.NewLine + Environment.NewLine
                         + LanguageManager.GetString("txtInstallUpdateNow")
-                });
+                };
+                Controls.Add(message);
 
-                var buttons = new FlowLayoutPanel { AutoSize = true };
+                // Plain manual layout: the buttons in a row under the text.
+                int x = 16;
+                int y = 16 + message.PreferredSize.Height + 16;
                 foreach (var (key, result) in new[] { ("txtInstallNow", DialogResult.Yes), ("txtLater", DialogResult.No), ("txtDisableAutoCheck", DialogResult.Ignore) })
                 {
-                    buttons.Controls.Add(new Button
+                    var button = new Button
                     {
                         Text = LanguageManager.GetString(key),
                         DialogResult = result,
-                        AutoSize = true,
                         FlatStyle = FlatStyle.Flat,
                         BackColor = theme.ButtonPrimaryBackground,
                         ForeColor = theme.ButtonPrimaryForeground
-                    });
+                    };
+                    Controls.Add(button);
+                    button.Bounds = new Rectangle(x, y, TextRenderer.MeasureText(button.Text, button.Font).Width + 24, 30);
+                    x = button.Right + 8;
                 }
-                layout.Controls.Add(buttons);
-                Controls.Add(layout);
-                AcceptButton = (Button)buttons.Controls[0];
-                CancelButton = (Button)buttons.Controls[1];
+                ClientSize = new Size(Math.Max(x + 8, message.PreferredSize.Width + 32), y + 30 + 16);
+                AcceptButton = (Button)Controls[1];
+                CancelButton = (Button)Controls[2];
             }
         }
     }
