@@ -213,6 +213,7 @@ namespace DocConverter
             isConverting = true;
             _conversionCts?.Dispose();
             _conversionCts = new CancellationTokenSource();
+            var token = _conversionCts.Token;
             stats = new ConversionStats { TotalFiles = files.Count };
             foreach (var file in files)
                 SetFileStatus(file.Name, ConversionStatus.Pending);
@@ -228,16 +229,16 @@ namespace DocConverter
             _queueManager.SetMaxParallelJobs(settings.MaxThreads > 0 ? settings.MaxThreads : 3);
             foreach (var group in files.GroupBy(f => toSourceFolder ? f.DirectoryName : chosenFolder, StringComparer.OrdinalIgnoreCase))
             {
-                if (_conversionCts.IsCancellationRequested)
+                if (token.IsCancellationRequested)
                     break;
                 outputFolder = group.Key;
                 _queueManager.AddFiles(group);
-                await _queueManager.StartProcessingAsync(ConvertQueuedFile);
+                await _queueManager.StartProcessingAsync(file => ConvertQueuedFile(file, token));
             }
 
             StopRunTimers();
             stats.TotalTime = _runWatch.Elapsed;
-            if (_conversionCts.IsCancellationRequested)
+            if (token.IsCancellationRequested)
             {
                 // Rows that never started keep no "waiting" status after a cancel.
                 var done = new HashSet<string>(_queueManager.GetProcessedFiles().Concat(_queueManager.GetFailedFiles()).Select(f => f.FullName));
@@ -251,7 +252,7 @@ namespace DocConverter
             string pauseText = LanguageManager.GetString("BtnPause");
             btnPauseResume.Text = pauseText;
             btnPdfPauseResume.Text = pauseText;
-            statusLabel.Text = LanguageManager.GetString(_conversionCts.IsCancellationRequested ? "txtConversionCanceled" : "txtCompleted");
+            statusLabel.Text = LanguageManager.GetString(token.IsCancellationRequested ? "txtConversionCanceled" : "txtCompleted");
             UpdateLog($"{LanguageManager.GetString("txtConversionCompleted")} {stats.SuccessCount} {LanguageManager.GetString("txtSuccessful")}, " +
                       $"{stats.ErrorCount} {LanguageManager.GetString("txtErrors")}, {stats.TotalTime:hh\\:mm\\:ss}", stats.ErrorCount > 0);
         }
@@ -272,9 +273,8 @@ namespace DocConverter
         /// Runs on a queue worker: converts one file with its own converter and records it in
         /// the history.
         /// </summary>
-        private FileConversionResult ConvertQueuedFile(FileInfo file)
+        private FileConversionResult ConvertQueuedFile(FileInfo file, CancellationToken token)
         {
-            var token = _conversionCts.Token;
             token.ThrowIfCancellationRequested();
             SetFileStatus(file.Name, ConversionStatus.InProgress);
 

@@ -179,5 +179,35 @@ namespace DocConverter.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ClosingDuringARunAsksAndCancelsTheRunOnYes()
+        {
+            using (var d = new FormDriver())
+            {
+                GlobalConfig.Settings.MaxThreads = 1;
+                try
+                {
+                    var close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    d.Answer = DialogResult.No;
+                    WhenFirstFileIsDone(d, "FormMain_FormClosing", d.Form, close);
+                    d.Wait(Convert(d, Enumerable.Range(1, 3).Select(i => d.MakeFile($"f{i}.txt")).ToArray(), Path.Combine(d.Folder, "out")));
+                    Assert.True(close.Cancel);
+                    Assert.Equal(LanguageManager.GetString("txtConversionInProgressQuit"), d.Dialogs.Last());
+                    Assert.Equal(3, d.Get<ConversionStats>("stats").SuccessCount);
+
+                    close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    d.Answer = DialogResult.Yes;
+                    WhenFirstFileIsDone(d, "FormMain_FormClosing", d.Form, close);
+                    d.Wait((Task)d.Call("RunConversionAsync"));
+                    Assert.False(close.Cancel);
+                    Assert.Contains(LanguageManager.GetString("txtConversionCanceled"), d.Log);
+                }
+                finally
+                {
+                    GlobalConfig.Settings.MaxThreads = 3;
+                }
+            }
+        }
     }
 }
