@@ -14,23 +14,20 @@ namespace DocConverter.Tests
     /// Excel jobs (.xlsx and .xls to PDF, images, HTML and text) through SyncfusionConverter.ConvertFile,
     /// with the Excel options of the settings.
     /// </summary>
-    public class ExcelJobTests : IDisposable
+    public class ExcelJobTests : ConverterJobTest
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "excel-jobs-" + Guid.NewGuid().ToString("N"));
         private readonly string _outDir;
-        private readonly List<string> _log = new List<string>();
 
         public ExcelJobTests()
         {
-            _outDir = Path.Combine(_dir, "out");
-            Directory.CreateDirectory(_outDir);
+            _outDir = Directory.CreateDirectory(Out("")).FullName;
             SetOptions(false, false);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             SetOptions(false, false);
-            Directory.Delete(_dir, true);
+            base.Dispose();
         }
 
         private static void SetOptions(bool individual, bool first)
@@ -73,7 +70,7 @@ namespace DocConverter.Tests
                         }
                         else
                         {
-                            cell.CellValue = new CellValue(Convert.ToDouble(value));
+                            cell.CellValue = new CellValue(System.Convert.ToDouble(value));
                         }
                         return cell;
                     })) { RowIndex = (uint)(r + 1) })));
@@ -93,15 +90,8 @@ namespace DocConverter.Tests
         // Runs the job as FormMain does and returns the output file names.
         private string[] Run(string input, string format)
         {
-            FormMain.outputFormat = format;
-            FormMain.outputFolder = _outDir;
-            using (var conv = new SyncfusionConverter())
-            {
-                conv.SetImgResolutionDPI(300, 85);
-                bool ok = conv.ConvertFile(new FileInfo(input), (name, status) => { }, (msg, isError) => { if (isError) _log.Add(msg); });
-                Assert.True(ok, string.Join("\n", _log));
-            }
-            Assert.Empty(_log);
+            Assert.True(Convert(input, format), string.Join("\n", _errors));
+            Assert.Empty(_errors);
             return Directory.GetFiles(_outDir).Select(Path.GetFileName).OrderBy(n => n).ToArray();
         }
 

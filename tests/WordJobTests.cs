@@ -4,163 +4,133 @@ using System.IO;
 using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using UglyToad.PdfPig.Fonts.Standard14Fonts;
-using UglyToad.PdfPig.Writer;
 using Xunit;
 
-public class WordJobTests : System.IDisposable
+namespace DocConverter.Tests
 {
-    private static readonly string[] Words = { "Quarterly", "alpha", "bravo", "Cell", "A2" };
-
-    private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "wordjobs-" + Path.GetRandomFileName())).FullName;
-    private readonly List<string> _log = new List<string>();
-
-    public void Dispose() => Directory.Delete(_dir, true);
-
-    private bool Convert(string input, string format)
+    public class WordJobTests : ConverterJobTest
     {
-        DocConverter.FormMain.outputFormat = format;
-        DocConverter.FormMain.outputFolder = Path.Combine(_dir, "out");
-        using (var conv = new DocConverter.SyncfusionConverter())
+        private static readonly string[] Words = { "Quarterly", "alpha", "bravo", "Cell", "A2" };
+
+        // A heading, two paragraphs and a 2x2 table.
+        private string MakeDocx()
         {
-            conv.SetImgResolutionDPI(300, 85);
-            return conv.ConvertFile(new FileInfo(input), (name, status) => { }, (msg, isError) => _log.Add(msg));
+            string path = Path.Combine(_dir, "report.docx");
+            using (var doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                Paragraph P(string text) => new Paragraph(new Run(new Text(text)));
+                TableRow Row(string a, string b) => new TableRow(new TableCell(P(a)), new TableCell(P(b)));
+                doc.AddMainDocumentPart().Document = new Document(new Body(
+                    P("Quarterly Report"), P("The alpha paragraph."), P("The bravo paragraph."),
+                    new Table(Row("Cell A1", "Cell B1"), Row("Cell A2", "Cell B2"))));
+            }
+            return path;
         }
-    }
 
-    private string Output(string name) => Path.Combine(_dir, "out", name);
-
-    // A heading, two paragraphs and a 2x2 table.
-    private string MakeDocx()
-    {
-        string path = Path.Combine(_dir, "report.docx");
-        using (var doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+        private string MakeFile(string name, string content)
         {
-            Paragraph P(string text) => new Paragraph(new Run(new Text(text)));
-            TableRow Row(string a, string b) => new TableRow(new TableCell(P(a)), new TableCell(P(b)));
-            doc.AddMainDocumentPart().Document = new Document(new Body(
-                P("Quarterly Report"), P("The alpha paragraph."), P("The bravo paragraph."),
-                new Table(Row("Cell A1", "Cell B1"), Row("Cell A2", "Cell B2"))));
+            string path = Path.Combine(_dir, name);
+            File.WriteAllText(path, content);
+            return path;
         }
-        return path;
-    }
 
-    private string MakeFile(string name, string content)
-    {
-        string path = Path.Combine(_dir, name);
-        File.WriteAllText(path, content);
-        return path;
-    }
-
-    private static string PdfText(string path)
-    {
-        using (var pdf = UglyToad.PdfPig.PdfDocument.Open(path))
-            return string.Join(" ", pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
-    }
-
-    private static void AssertInOrder(string text, params string[] words)
-    {
-        int at = -1;
-        foreach (string word in words)
+        private static void AssertInOrder(string text, params string[] words)
         {
-            int next = text.IndexOf(word, at + 1, System.StringComparison.Ordinal);
-            Assert.True(next > at, $"'{word}' missing or out of order in: {text}");
-            at = next;
+            int at = -1;
+            foreach (string word in words)
+            {
+                int next = text.IndexOf(word, at + 1, System.StringComparison.Ordinal);
+                Assert.True(next > at, $"'{word}' missing or out of order in: {text}");
+                at = next;
+            }
         }
-    }
 
-    [Fact]
-    public void DocxToPdf()
-    {
-        Assert.True(Convert(MakeDocx(), "PDF"), string.Join("\n", _log));
-        AssertInOrder(PdfText(Output("report.pdf")), Words);
-    }
-
-    [Fact]
-    public void DocxToPngPages()
-    {
-        Assert.True(Convert(MakeDocx(), "PNG"), string.Join("\n", _log));
-        using (var page = new Bitmap(Output("report-page-001.png")))
+        [Fact]
+        public void DocxToPdf()
         {
-            int dark = 0;
-            for (int y = 0; y < page.Height; y += 2)
-                for (int x = 0; x < page.Width; x += 2)
-                    if (page.GetPixel(x, y).GetBrightness() < 0.5f)
-                        dark++;
-            Assert.InRange(dark, 50, page.Width * page.Height / 40);
+            Assert.True(Convert(MakeDocx(), "PDF"), string.Join("\n", _log));
+            AssertInOrder(PdfText(Out("report.pdf")), Words);
         }
-    }
 
-    [Fact]
-    public void DocxToHtml()
-    {
-        Assert.True(Convert(MakeDocx(), "HTML"), string.Join("\n", _log));
-        AssertInOrder(File.ReadAllText(Output("report.html")), "<p>Quarterly Report</p>", "alpha", "bravo", "Cell A2");
-    }
-
-    [Fact]
-    public void DocxToTxt()
-    {
-        Assert.True(Convert(MakeDocx(), "TXT"), string.Join("\n", _log));
-        AssertInOrder(File.ReadAllText(Output("report.txt")), Words);
-    }
-
-    [Fact]
-    public void RtfToPdf()
-    {
-        string rtf = MakeFile("letter.rtf", @"{\rtf1\ansi\ansicpg1252{\fonttbl{\f0 Arial;}}{\colortbl;\red0\green0\blue0;}" +
-            @"{\*\generator Hidden;}\f0 Quarterly Report\par The alpha paragraph.\par The {\b bravo} caf\'e9.\par}");
-        Assert.True(Convert(rtf, "PDF"), string.Join("\n", _log));
-        string text = PdfText(Output("letter.pdf"));
-        AssertInOrder(text, "Quarterly", "alpha", "bravo", "cafe.");
-        Assert.DoesNotContain("Arial", text);
-        Assert.DoesNotContain("Hidden", text);
-    }
-
-    [Fact]
-    public void HtmlToPdf()
-    {
-        string html = MakeFile("page.html", "<!DOCTYPE html><html><head><title>Hidden</title></head><body><h1>Quarterly Report</h1>" +
-            "<p>The alpha &amp; paragraph.</p><p>The bravo paragraph.</p></body></html>");
-        Assert.True(Convert(html, "PDF"), string.Join("\n", _log));
-        string text = PdfText(Output("page.pdf"));
-        AssertInOrder(text, "Quarterly", "alpha", "&", "bravo");
-        Assert.DoesNotContain("Hidden", text);
-    }
-
-    [Fact]
-    public void TxtToHtml()
-    {
-        Assert.True(Convert(MakeFile("notes.txt", "First line <b>\nSecond line\n"), "HTML"), string.Join("\n", _log));
-        AssertInOrder(File.ReadAllText(Output("notes.html")), "<p>First line &lt;b&gt;</p>", "<p>Second line</p>");
-    }
-
-    [Fact]
-    public void BinaryDocIsRefused()
-    {
-        string doc = Path.Combine(_dir, "old.doc");
-        File.WriteAllBytes(doc, new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1, 0, 0, 0, 0 });
-        Assert.False(Convert(doc, "PDF"));
-        Assert.Contains(_log, line => line.Contains("Binary Word .doc files are not supported"));
-        Assert.False(File.Exists(Output("old.pdf")));
-    }
-
-    [Fact]
-    public void PdfToDocx()
-    {
-        var builder = new PdfDocumentBuilder();
-        var font = builder.AddStandard14Font(Standard14Font.Helvetica);
-        builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Page one text", 12, new UglyToad.PdfPig.Core.PdfPoint(72, 750), font);
-        builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Page two text", 12, new UglyToad.PdfPig.Core.PdfPoint(72, 750), font);
-        string pdf = Path.Combine(_dir, "scan.pdf");
-        File.WriteAllBytes(pdf, builder.Build());
-
-        Assert.True(Convert(pdf, "DOCX"), string.Join("\n", _log));
-        using (var doc = WordprocessingDocument.Open(Output("scan.docx"), false))
+        [Fact]
+        public void DocxToPngPages()
         {
-            var texts = doc.MainDocumentPart.Document.Body.Elements<Paragraph>()
-                .Select(p => p.Descendants<Break>().Any(b => b.Type?.Value == BreakValues.Page) ? "<page>" : p.InnerText);
-            Assert.Equal(new[] { "Page one text", "<page>", "Page two text" }, texts);
+            Assert.True(Convert(MakeDocx(), "PNG"), string.Join("\n", _log));
+            using (var page = new Bitmap(Out("report-page-001.png")))
+            {
+                int dark = 0;
+                for (int y = 0; y < page.Height; y += 2)
+                    for (int x = 0; x < page.Width; x += 2)
+                        if (page.GetPixel(x, y).GetBrightness() < 0.5f)
+                            dark++;
+                Assert.InRange(dark, 50, page.Width * page.Height / 40);
+            }
+        }
+
+        [Fact]
+        public void DocxToHtml()
+        {
+            Assert.True(Convert(MakeDocx(), "HTML"), string.Join("\n", _log));
+            AssertInOrder(File.ReadAllText(Out("report.html")), "<p>Quarterly Report</p>", "alpha", "bravo", "Cell A2");
+        }
+
+        [Fact]
+        public void DocxToTxt()
+        {
+            Assert.True(Convert(MakeDocx(), "TXT"), string.Join("\n", _log));
+            AssertInOrder(File.ReadAllText(Out("report.txt")), Words);
+        }
+
+        [Fact]
+        public void RtfToPdf()
+        {
+            string rtf = MakeFile("letter.rtf", @"{\rtf1\ansi\ansicpg1252{\fonttbl{\f0 Arial;}}{\colortbl;\red0\green0\blue0;}" +
+                @"{\*\generator Hidden;}\f0 Quarterly Report\par The alpha paragraph.\par The {\b bravo} caf\'e9.\par}");
+            Assert.True(Convert(rtf, "PDF"), string.Join("\n", _log));
+            string text = PdfText(Out("letter.pdf"));
+            AssertInOrder(text, "Quarterly", "alpha", "bravo", "cafe.");
+            Assert.DoesNotContain("Arial", text);
+            Assert.DoesNotContain("Hidden", text);
+        }
+
+        [Fact]
+        public void HtmlToPdf()
+        {
+            string html = MakeFile("page.html", "<!DOCTYPE html><html><head><title>Hidden</title></head><body><h1>Quarterly Report</h1>" +
+                "<p>The alpha &amp; paragraph.</p><p>The bravo paragraph.</p></body></html>");
+            Assert.True(Convert(html, "PDF"), string.Join("\n", _log));
+            string text = PdfText(Out("page.pdf"));
+            AssertInOrder(text, "Quarterly", "alpha", "&", "bravo");
+            Assert.DoesNotContain("Hidden", text);
+        }
+
+        [Fact]
+        public void TxtToHtml()
+        {
+            Assert.True(Convert(MakeFile("notes.txt", "First line <b>\nSecond line\n"), "HTML"), string.Join("\n", _log));
+            AssertInOrder(File.ReadAllText(Out("notes.html")), "<p>First line &lt;b&gt;</p>", "<p>Second line</p>");
+        }
+
+        [Fact]
+        public void BinaryDocIsRefused()
+        {
+            string doc = Path.Combine(_dir, "old.doc");
+            File.WriteAllBytes(doc, new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1, 0, 0, 0, 0 });
+            Assert.False(Convert(doc, "PDF"));
+            Assert.Contains(_log, line => line.Contains("Binary Word .doc files are not supported"));
+            Assert.False(File.Exists(Out("old.pdf")));
+        }
+
+        [Fact]
+        public void PdfToDocx()
+        {
+            Assert.True(Convert(MakeTwoPagePdf("scan.pdf"), "DOCX"), string.Join("\n", _log));
+            using (var doc = WordprocessingDocument.Open(Out("scan.docx"), false))
+            {
+                var texts = doc.MainDocumentPart.Document.Body.Elements<Paragraph>()
+                    .Select(p => p.Descendants<Break>().Any(b => b.Type?.Value == BreakValues.Page) ? "<page>" : p.InnerText);
+                Assert.Equal(new[] { "Page one text", "<page>", "Page two text" }, texts);
+            }
         }
     }
 }
