@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Threading;
 
 namespace DocConverter
 {
@@ -28,7 +27,6 @@ namespace DocConverter
             {
                 _culture = CultureInfo.GetCultureInfo("en");
             }
-            Thread.CurrentThread.CurrentUICulture = _culture;
         }
     }
 }

@@ -16,7 +16,9 @@ namespace DocConverter.Helpers
             bool jpeg = format == "jpg" || format == "jpeg";
             if (quality < 1 || quality > 100) quality = 85;
 
-            using (var bitmap = new Bitmap(image))
+            // A bitmap is saved as it is; only another kind of image is copied first.
+            Bitmap bitmap = image as Bitmap ?? new Bitmap(image);
+            try
             {
                 if (dpi > 0)
                     bitmap.SetResolution(dpi, dpi);
@@ -34,6 +36,11 @@ namespace DocConverter.Helpers
                 {
                     bitmap.Save(outputFile, ImageFormat.Png);
                 }
+            }
+            finally
+            {
+                if (bitmap != image)
+                    bitmap.Dispose();
             }
         }
     }
