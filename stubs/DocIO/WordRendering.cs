@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Linq;
+using Syncfusion.Pdf.Graphics;
 
 namespace Syncfusion.DocIO.DLS
 {
@@ -26,12 +27,13 @@ namespace Syncfusion.DocIO.DLS
         public Image[] RenderAsImages(int startPageIndex, int endPageIndex, ImageType type)
         {
             using (var font = new Font(FontFamily.GenericSansSerif, 11f, GraphicsUnit.Point))
+            using (var format = StringFormat.GenericTypographic)
             {
-                var pages = LayoutPages(font);
+                var pages = LayoutPages(font, format);
                 if (startPageIndex < 0 || startPageIndex >= pages.Count || endPageIndex < startPageIndex)
                     throw new ArgumentOutOfRangeException(nameof(startPageIndex), $"The document has {pages.Count} page(s)");
                 return pages.Skip(startPageIndex).Take(Math.Min(endPageIndex, pages.Count - 1) - startPageIndex + 1)
-                    .Select(lines => DrawPage(lines, font)).ToArray();
+                    .Select(lines => DrawPage(lines, font, format)).ToArray();
             }
         }
 
@@ -43,7 +45,7 @@ namespace Syncfusion.DocIO.DLS
         }
 
         // Each page is a list of (top, text) lines; paragraphs get half a line of space after them.
-        private List<List<Tuple<float, string>>> LayoutPages(Font font)
+        private List<List<Tuple<float, string>>> LayoutPages(Font font, StringFormat format)
         {
             var pages = new List<List<Tuple<float, string>>> { new List<Tuple<float, string>>() };
             using (var bitmap = NewPage())
@@ -52,7 +54,7 @@ namespace Syncfusion.DocIO.DLS
                 float lineHeight = font.GetHeight(g), width = PageWidth - 2 * PageMargin, y = PageMargin;
                 foreach (string paragraph in _paragraphs)
                 {
-                    foreach (string line in Wrap(paragraph.Replace("\t", "    "), g, font, width))
+                    foreach (string line in PdfTextElement.Wrap(paragraph.Replace("\t", "    "), s => g.MeasureString(s, font, PointF.Empty, format).Width, width))
                     {
                         if (y + lineHeight > PageHeight - PageMargin)
                         {
@@ -68,26 +70,7 @@ namespace Syncfusion.DocIO.DLS
             return pages;
         }
 
-        private static IEnumerable<string> Wrap(string text, Graphics g, Font font, float width)
-        {
-            string line = "";
-            foreach (string word in text.Split(' '))
-            {
-                string candidate = line.Length == 0 ? word : line + " " + word;
-                if (line.Length > 0 && g.MeasureString(candidate, font, PointF.Empty, StringFormat.GenericTypographic).Width > width)
-                {
-                    yield return line;
-                    line = word;
-                }
-                else
-                {
-                    line = candidate;
-                }
-            }
-            yield return line;
-        }
-
-        private static Image DrawPage(List<Tuple<float, string>> lines, Font font)
+        private static Image DrawPage(List<Tuple<float, string>> lines, Font font, StringFormat format)
         {
             var bitmap = NewPage();
             using (var g = Graphics.FromImage(bitmap))
@@ -95,7 +78,7 @@ namespace Syncfusion.DocIO.DLS
                 g.Clear(Color.White);
                 g.TextRenderingHint = TextRenderingHint.AntiAlias;
                 foreach (var line in lines)
-                    g.DrawString(line.Item2, font, Brushes.Black, PageMargin, line.Item1, StringFormat.GenericTypographic);
+                    g.DrawString(line.Item2, font, Brushes.Black, PageMargin, line.Item1, format);
             }
             return bitmap;
         }

@@ -1,10 +1,10 @@
 // Stand-in for GemBox.Document (DocumentModel, PdfLoadOptions): a PDF's text read page by page with
 // PdfPig (words grouped into lines by baseline) and written as a .docx with DocumentFormat.OpenXml.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Syncfusion.DocIO.DLS;
+using Syncfusion.Pdf.Parsing;
 using UglyToad.PdfPig.Content;
 
 namespace GemBox.Document
@@ -33,7 +33,7 @@ namespace GemBox.Document
             using (var pdf = UglyToad.PdfPig.PdfDocument.Open(path))
             {
                 foreach (Page page in pdf.GetPages())
-                    model._pages.Add(ReadLines(page));
+                    model._pages.Add(PdfLoadedPage.Lines(page));
             }
             return model;
         }
@@ -49,26 +49,6 @@ namespace GemBox.Document
                 paragraphs.AddRange(_pages[i].Select(WordDocument.ToParagraph));
             }
             WordDocument.WriteDocx(path, paragraphs);
-        }
-
-        // Words whose baselines lie within half a word height of each other form one line, top to bottom.
-        private static List<string> ReadLines(Page page)
-        {
-            var lines = new List<List<Word>>();
-            foreach (Word word in page.GetWords().OrderByDescending(Baseline))
-            {
-                var last = lines.LastOrDefault();
-                if (last != null && Math.Abs(Baseline(last[0]) - Baseline(word)) <= Math.Max(1, word.BoundingBox.Height / 2))
-                    last.Add(word);
-                else
-                    lines.Add(new List<Word> { word });
-            }
-            return lines.Select(line => string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text))).ToList();
-        }
-
-        private static double Baseline(Word word)
-        {
-            return word.Letters[0].StartBaseLine.Y;
         }
     }
 }

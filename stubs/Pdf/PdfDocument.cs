@@ -1,14 +1,11 @@
 // Stand-in for Syncfusion.Pdf (PdfDocument, pages, page settings): a small working replacement over PdfPig.
 // Pages are written as they are drawn on, with a PdfPig PdfDocumentBuilder and the Standard 14 Helvetica fonts.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
 using Syncfusion.Pdf.Graphics;
 using UglyToad.PdfPig.Core;
-using UglyToad.PdfPig.Fonts;
-using UglyToad.PdfPig.Fonts.Encodings;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 
@@ -18,8 +15,6 @@ namespace Syncfusion.Pdf
     {
         private readonly PdfDocumentBuilder builder = new PdfDocumentBuilder();
         private PdfDocumentBuilder.AddedFont regular, bold;
-        // Advance width at size 1 of each character, or -1 when Helvetica cannot encode it.
-        private readonly Dictionary<(char, bool), double> widths = new Dictionary<(char, bool), double>();
 
         public PdfDocument()
         {
@@ -63,25 +58,9 @@ namespace Syncfusion.Pdf
             return regular ?? (regular = builder.AddStandard14Font(Standard14Font.Helvetica));
         }
 
-        internal double CharWidth(char c, bool isBold, PdfPageBuilder page)
-        {
-            if (!widths.TryGetValue((c, isBold), out double width))
-            {
-                width = -1;
-                // PdfPig writes Helvetica with StandardEncoding, so only that encoding's characters come out right.
-                if (StandardEncoding.Instance.ContainsName(GlyphList.AdobeGlyphList.UnicodeCodePointToName(c)))
-                {
-                    var letter = page.MeasureText(c.ToString(), 1, new PdfPoint(0, 0), Font(isBold))[0];
-                    width = letter.EndBaseLine.X - letter.StartBaseLine.X;
-                }
-                widths[(c, isBold)] = width;
-            }
-            return width;
-        }
-
         // Tabs become four spaces; a character Helvetica cannot write becomes its letter without accent,
-        // a space, or '?'.
-        internal string Clean(string text, bool isBold, PdfPageBuilder page)
+        // a space, or '?' (one for a surrogate pair).
+        internal static string Clean(string text, bool isBold)
         {
             var sb = new StringBuilder(text.Length);
             foreach (char c in text)
@@ -90,14 +69,19 @@ namespace Syncfusion.Pdf
                 {
                     sb.Append("    ");
                 }
-                else if (CharWidth(c, isBold, page) >= 0)
+                else if (Helvetica.CharWidth(c, isBold) >= 0)
                 {
                     sb.Append(c);
+                }
+                else if (char.IsSurrogate(c))
+                {
+                    if (char.IsHighSurrogate(c))
+                        sb.Append('?');
                 }
                 else
                 {
                     string decomposed = c.ToString().Normalize(NormalizationForm.FormD);
-                    bool hasBase = decomposed.Length > 1 && CharWidth(decomposed[0], isBold, page) >= 0;
+                    bool hasBase = decomposed.Length > 1 && Helvetica.CharWidth(decomposed[0], isBold) >= 0;
                     sb.Append(hasBase ? decomposed[0] : char.IsWhiteSpace(c) ? ' ' : '?');
                 }
             }

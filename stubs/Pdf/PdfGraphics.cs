@@ -1,4 +1,5 @@
 // Stand-in for Syncfusion.Pdf.Graphics (fonts, brushes, pens, text elements, bitmaps): drawing onto PdfPig pages.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -24,7 +25,7 @@ namespace Syncfusion.Pdf.Graphics
         // The point is the top left corner of the text line.
         public void DrawString(string s, PdfFont font, PdfBrush brush, PointF point)
         {
-            string text = page.Document.Clean(s, font.Bold, page.Builder);
+            string text = PdfDocument.Clean(s, font.Bold);
             if (text.Length == 0)
                 return;
             Color c = brush.Color;
@@ -125,73 +126,55 @@ namespace Syncfusion.Pdf.Graphics
 
         public PdfStringFormat StringFormat { get; set; }
 
-        // Word-wraps the text into the rectangle; with Paginate, text that does not fit continues in
-        // the same rectangle on new pages. Returns the page the text ends on.
+        // Word-wraps the text into the rectangle; text that does not fit continues in the same rectangle
+        // on new pages. Returns the page the text ends on.
         public PdfPage Draw(PdfPage page, RectangleF layoutRectangle, PdfLayoutFormat format)
         {
             float lineHeight = font.Size * PdfFont.LineSpacing;
             float y = layoutRectangle.Y;
-            foreach (string line in Wrap(page, layoutRectangle.Width))
+            foreach (string paragraph in text.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n'))
             {
-                if (y + lineHeight > layoutRectangle.Bottom && y > layoutRectangle.Y)
+                string cleaned = PdfDocument.Clean(paragraph, font.Bold);
+                foreach (string line in Wrap(cleaned, s => Helvetica.Width(s, font.Size, font.Bold), layoutRectangle.Width))
                 {
-                    if (format?.Layout != PdfLayoutType.Paginate)
-                        break;
-                    page = page.Document.Pages.Add();
-                    y = layoutRectangle.Y;
+                    if (y + lineHeight > layoutRectangle.Bottom && y > layoutRectangle.Y)
+                    {
+                        page = page.Document.Pages.Add();
+                        y = layoutRectangle.Y;
+                    }
+                    page.Graphics.DrawString(line, font, brush, new PointF(layoutRectangle.X, y));
+                    y += lineHeight;
                 }
-                page.Graphics.DrawString(line, font, brush, new PointF(layoutRectangle.X, y));
-                y += lineHeight;
             }
             return page;
         }
 
-        private List<string> Wrap(PdfPage page, float maxWidth)
+        // Greedy word wrap of one paragraph (also used by the Word and slide renderers): words separated by
+        // single spaces while the line fits maxWidth; a word wider than maxWidth is broken between characters.
+        internal static IEnumerable<string> Wrap(string paragraph, Func<string, float> width, float maxWidth)
         {
-            var lines = new List<string>();
-            foreach (string paragraph in text.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n'))
+            string line = null;
+            foreach (string word in paragraph.Split(' '))
             {
-                string line = null;
-                float lineWidth = 0;
-                foreach (string word in page.Document.Clean(paragraph, font.Bold, page.Builder).Split(' '))
+                if (line != null && width(line + " " + word) <= maxWidth)
                 {
-                    float wordWidth = Width(page, word);
-                    float spaceWidth = line == null ? 0 : Width(page, " ");
-                    if (line != null && lineWidth + spaceWidth + wordWidth <= maxWidth)
-                    {
-                        line += " " + word;
-                        lineWidth += spaceWidth + wordWidth;
-                        continue;
-                    }
-                    if (line != null)
-                        lines.Add(line);
-                    // A word wider than the rectangle is broken between characters.
-                    int start = 0;
-                    lineWidth = 0;
-                    for (int i = 0; i < word.Length; i++)
-                    {
-                        float charWidth = Width(page, word[i].ToString());
-                        if (lineWidth + charWidth > maxWidth && i > start)
-                        {
-                            lines.Add(word.Substring(start, i - start));
-                            start = i;
-                            lineWidth = 0;
-                        }
-                        lineWidth += charWidth;
-                    }
-                    line = word.Substring(start);
+                    line += " " + word;
+                    continue;
                 }
-                lines.Add(line);
+                if (line != null)
+                    yield return line;
+                int start = 0;
+                for (int i = 1; i < word.Length; i++)
+                {
+                    if (width(word.Substring(start, i - start + 1)) > maxWidth)
+                    {
+                        yield return word.Substring(start, i - start);
+                        start = i;
+                    }
+                }
+                line = word.Substring(start);
             }
-            return lines;
-        }
-
-        private float Width(PdfPage page, string s)
-        {
-            double width = 0;
-            foreach (char c in s)
-                width += page.Document.CharWidth(c, font.Bold, page.Builder);
-            return (float)width * font.Size;
+            yield return line;
         }
     }
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using UglyToad.PdfPig.Content;
 using PigDocument = UglyToad.PdfPig.PdfDocument;
 
@@ -53,8 +52,14 @@ namespace Syncfusion.Pdf.Parsing
             this.page = page;
         }
 
-        // The words grouped into lines by their baseline, top to bottom, each line left to right.
         public string ExtractText()
+        {
+            return string.Join(Environment.NewLine, Lines(page));
+        }
+
+        // The page's words grouped into lines by their baseline, top to bottom, each line left to right
+        // (also used by the GemBox.Document stand-in).
+        internal static List<string> Lines(Page page)
         {
             var lines = new List<List<Word>>();
             double lineBaseline = 0;
@@ -68,14 +73,7 @@ namespace Syncfusion.Pdf.Parsing
                 }
                 lines[lines.Count - 1].Add(word);
             }
-            var sb = new StringBuilder();
-            foreach (var line in lines)
-            {
-                if (sb.Length > 0)
-                    sb.AppendLine();
-                sb.Append(string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text)));
-            }
-            return sb.ToString();
+            return lines.Select(line => string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text))).ToList();
         }
     }
 }

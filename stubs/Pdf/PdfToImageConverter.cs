@@ -44,7 +44,7 @@ namespace Syncfusion.PdfToImageConverter
             {
                 bitmap.SetResolution(dpiX, dpiY);
                 using (var g = Graphics.FromImage(bitmap))
-                using (var format = (StringFormat)StringFormat.GenericTypographic.Clone())
+                using (var format = StringFormat.GenericTypographic)
                 {
                     g.Clear(Color.White);
                     g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;

@@ -76,7 +76,7 @@ namespace Syncfusion.Presentation
             "xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" " +
             "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\" " +
             "xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\"";
-        internal const string EmptyShapeTree =
+        private const string EmptyShapeTree =
             "<p:spTree><p:nvGrpSpPr><p:cNvPr id=\"1\" name=\"\"/><p:cNvGrpSpPr/><p:nvPr/></p:nvGrpSpPr><p:grpSpPr/></p:spTree>";
 
         private readonly PresentationDocument _document;

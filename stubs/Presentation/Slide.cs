@@ -9,7 +9,7 @@ using System.IO;
 using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
-using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using Syncfusion.Pdf.Graphics;
 using A = DocumentFormat.OpenXml.Drawing;
 using P = DocumentFormat.OpenXml.Presentation;
 
@@ -17,10 +17,6 @@ namespace Syncfusion.Presentation
 {
     internal sealed class Slide : ISlide, IShapes, IPictures
     {
-        // Helvetica advance widths (1/1000 em) by character code, for word wrapping.
-        private static readonly Dictionary<int, double> Widths = Standard14.GetAdobeFontMetrics(Standard14Font.Helvetica)
-            .CharacterMetrics.Values.Where(m => m.CharacterCode >= 0).ToDictionary(m => m.CharacterCode, m => m.Width.X);
-
         private readonly Presentation _owner;
         private readonly SlidePart _part;
 
@@ -123,7 +119,9 @@ namespace Syncfusion.Presentation
                     float x = shape.Bounds.X + 7.2f, y = shape.Bounds.Y + 3.6f;
                     foreach (Paragraph paragraph in shape.Items)
                     {
-                        foreach (string line in Wrap(paragraph.Text, paragraph.Size, shape.Bounds.Width - 14.4f))
+                        var lines = paragraph.Text.Split('\n').SelectMany(text =>
+                            PdfTextElement.Wrap(text, t => Helvetica.Width(t, paragraph.Size), shape.Bounds.Width - 14.4f));
+                        foreach (string line in lines)
                         {
                             if (line.Length > 0)
                             {
@@ -136,43 +134,31 @@ namespace Syncfusion.Presentation
             }
         }
 
-        private static IEnumerable<string> Wrap(string text, float fontSize, float width)
-        {
-            foreach (string hardLine in text.Split('\n'))
-            {
-                string line = "";
-                foreach (string word in hardLine.Split(' '))
-                {
-                    string candidate = line.Length == 0 ? word : line + " " + word;
-                    if (line.Length > 0 && candidate.Sum(c => Widths.TryGetValue(c, out double w) ? w : 556) * fontSize / 1000 > width)
-                    {
-                        yield return line;
-                        candidate = word;
-                    }
-                    line = candidate;
-                }
-                yield return line;
-            }
-        }
-
-        // The shape's a:xfrm, or for a placeholder without one, that of its placeholder on the layout or master.
+        // The shape's a:xfrm, or for a placeholder without one, that of its placeholder on the layout or master:
+        // the one with the same index, else the first of the same type (body when not given).
         private A.Transform2D Transform(P.Shape shape)
         {
             A.Transform2D own = shape.ShapeProperties?.Transform2D;
-            P.PlaceholderShape placeholder = shape.NonVisualShapeProperties?.ApplicationNonVisualDrawingProperties?.PlaceholderShape;
+            P.PlaceholderShape placeholder = Placeholder(shape);
             if (own != null || placeholder == null)
             {
                 return own;
             }
             SlideLayoutPart layout = _part.SlideLayoutPart;
-            return new OpenXmlElement[] { layout?.SlideLayout, layout?.SlideMasterPart?.SlideMaster }
+            List<P.Shape> placed = new OpenXmlElement[] { layout?.SlideLayout, layout?.SlideMasterPart?.SlideMaster }
                 .Where(root => root != null)
                 .SelectMany(root => root.Descendants<P.Shape>())
-                .Where(s => s.NonVisualShapeProperties?.ApplicationNonVisualDrawingProperties?.PlaceholderShape is P.PlaceholderShape other &&
-                    (placeholder.Index != null && other.Index?.Value == placeholder.Index.Value ||
-                     (other.Type?.Value ?? P.PlaceholderValues.Body) == (placeholder.Type?.Value ?? P.PlaceholderValues.Body)))
-                .Select(s => s.ShapeProperties?.Transform2D)
-                .FirstOrDefault(t => t != null);
+                .Where(s => Placeholder(s) != null && s.ShapeProperties?.Transform2D != null)
+                .ToList();
+            P.PlaceholderValues Type(P.PlaceholderShape p) => p.Type?.Value ?? P.PlaceholderValues.Body;
+            P.Shape match = placed.FirstOrDefault(s => placeholder.Index != null && Placeholder(s).Index?.Value == placeholder.Index.Value)
+                ?? placed.FirstOrDefault(s => Type(Placeholder(s)) == Type(placeholder));
+            return match?.ShapeProperties.Transform2D;
+        }
+
+        private static P.PlaceholderShape Placeholder(P.Shape shape)
+        {
+            return shape.NonVisualShapeProperties?.ApplicationNonVisualDrawingProperties?.PlaceholderShape;
         }
 
         // A box in points; the whole slide when the item has no a:xfrm.

@@ -19,7 +19,6 @@ namespace Syncfusion.XlsIO
 
     public enum ScalingMode
     {
-        Normal,
         Best
     }
 

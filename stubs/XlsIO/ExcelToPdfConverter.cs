@@ -26,23 +26,23 @@ namespace Syncfusion.ExcelToPdfConverter
 
     public class ExcelToPdfConverter : IDisposable
     {
-        private readonly Func<IEnumerable<WorksheetImpl>> _sheets;
+        private readonly IEnumerable<WorksheetImpl> _sheets;
 
         public ExcelToPdfConverter(IWorkbook workbook)
         {
-            _sheets = () => ((WorkbookImpl)workbook).Sheets;
+            _sheets = ((WorkbookImpl)workbook).Sheets;
         }
 
         public ExcelToPdfConverter(IWorksheet worksheet)
         {
-            _sheets = () => new[] { (WorksheetImpl)worksheet };
+            _sheets = new[] { (WorksheetImpl)worksheet };
         }
 
         public PdfDocument Convert(ExcelToPdfConverterSettings settings)
         {
             var document = new PdfDocument();
             document.PageSettings.Margins.All = 0;
-            foreach (WorksheetImpl sheet in _sheets())
+            foreach (WorksheetImpl sheet in _sheets)
             {
                 if (sheet.LastRow > 0 || settings.IsConvertBlankSheet)
                 {
@@ -52,9 +52,6 @@ namespace Syncfusion.ExcelToPdfConverter
             return document;
         }
 
-        // Helvetica's glyphs average about half the font size; a little more keeps text inside its cell.
-        private static float TextWidth(string text) => text.Length * SheetGrid.FontSize * 0.58f;
-
         private static void DrawSheet(PdfDocument document, WorksheetImpl sheet, LayoutOptions layout)
         {
             PageSetupImpl setup = sheet.Setup;
@@ -62,7 +59,7 @@ namespace Syncfusion.ExcelToPdfConverter
             float left = (float)setup.LeftMargin * 72, top = (float)setup.TopMargin * 72;
             float clientWidth = paper.Width - left - (float)setup.RightMargin * 72;
             float clientHeight = paper.Height - top - (float)setup.BottomMargin * 72;
-            var grid = new SheetGrid(sheet, 1, 1, sheet.LastRow, sheet.LastColumn, TextWidth);
+            var grid = new SheetGrid(sheet, 1, 1, sheet.LastRow, sheet.LastColumn, text => Helvetica.Width(text, SheetGrid.FontSize));
 
             bool onePage = layout == LayoutOptions.FitSheetOnOnePage;
             float scale = 1;
@@ -72,34 +69,10 @@ namespace Syncfusion.ExcelToPdfConverter
                 scale = Math.Min(scale, clientHeight / grid.Height);
             float rowHeight = SheetGrid.RowHeight * scale;
 
-            // Rows per page: a new page at each page break row (unless fitted on one page) or when full.
-            var rowPages = new List<int[]>();
-            for (int row = 0; row < grid.Texts.Length; row++)
-            {
-                bool full = rowPages.Count == 0 || (row - rowPages.Last()[0] + 1) * rowHeight > clientHeight + 0.01f;
-                if (full || (!onePage && sheet.Breaks.Contains(row + 1)))
-                    rowPages.Add(new[] { row, row });
-                rowPages.Last()[1] = row;
-            }
-            if (rowPages.Count == 0)
-                rowPages.Add(new[] { 0, -1 });
-
+            // Rows per page: a new page when full or at each page break row (unless fitted on one page).
+            List<int[]> rowPages = Bands(grid.Texts.Length, row => rowHeight, clientHeight, row => !onePage && sheet.Breaks.Contains(row + 1));
             // Columns per page: as many as fit across the printable width.
-            var columnPages = new List<int[]>();
-            float bandWidth = 0;
-            for (int col = 0; col < grid.Widths.Length; col++)
-            {
-                float width = grid.Widths[col] * scale;
-                if (columnPages.Count == 0 || bandWidth + width > clientWidth + 0.01f)
-                {
-                    columnPages.Add(new[] { col, col });
-                    bandWidth = 0;
-                }
-                columnPages.Last()[1] = col;
-                bandWidth += width;
-            }
-            if (columnPages.Count == 0)
-                columnPages.Add(new[] { 0, -1 });
+            List<int[]> columnPages = Bands(grid.Widths.Length, col => grid.Widths[col] * scale, clientWidth, col => false);
 
             var font = new PdfStandardFont(PdfFontFamily.Helvetica, SheetGrid.FontSize * scale);
             var pen = new PdfPen(PdfBrushes.Gray, 0.5f);
@@ -133,6 +106,27 @@ namespace Syncfusion.ExcelToPdfConverter
                     }
                 }
             }
+        }
+
+        // Splits items 0 to count - 1 into runs { first, last } whose sizes add up to no more than room,
+        // also starting a run where breakBefore says; one empty run when there are no items.
+        private static List<int[]> Bands(int count, Func<int, float> size, float room, Func<int, bool> breakBefore)
+        {
+            var bands = new List<int[]>();
+            double used = 0;
+            for (int i = 0; i < count; i++)
+            {
+                if (bands.Count == 0 || used + size(i) > room + 0.01f || breakBefore(i))
+                {
+                    bands.Add(new[] { i, i });
+                    used = 0;
+                }
+                bands.Last()[1] = i;
+                used += size(i);
+            }
+            if (bands.Count == 0)
+                bands.Add(new[] { 0, -1 });
+            return bands;
         }
 
         public void Dispose()

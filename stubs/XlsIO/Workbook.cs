@@ -246,6 +246,8 @@ namespace Syncfusion.XlsIO.Implementation
     public class RangeImpl : IRange
     {
         private readonly WorksheetImpl _sheet;
+        // Built once: the program reads Rows.Length and Columns.Length in its loop conditions.
+        private IRange[] _rows, _columns;
 
         internal RangeImpl(WorksheetImpl sheet, int row, int column, int lastRow, int lastColumn)
         {
@@ -261,11 +263,11 @@ namespace Syncfusion.XlsIO.Implementation
         public int LastRow { get; }
         public int LastColumn { get; }
 
-        public IRange[] Rows => Enumerable.Range(Row, Math.Max(0, LastRow - Row + 1))
-            .Select(r => (IRange)new RangeImpl(_sheet, r, Column, r, LastColumn)).ToArray();
+        public IRange[] Rows => _rows ?? (_rows = Enumerable.Range(Row, Math.Max(0, LastRow - Row + 1))
+            .Select(r => (IRange)new RangeImpl(_sheet, r, Column, r, LastColumn)).ToArray());
 
-        public IRange[] Columns => Enumerable.Range(Column, Math.Max(0, LastColumn - Column + 1))
-            .Select(c => (IRange)new RangeImpl(_sheet, Row, c, LastRow, c)).ToArray();
+        public IRange[] Columns => _columns ?? (_columns = Enumerable.Range(Column, Math.Max(0, LastColumn - Column + 1))
+            .Select(c => (IRange)new RangeImpl(_sheet, Row, c, LastRow, c)).ToArray());
 
         public string DisplayText => _sheet.Text(Row, Column);
 
@@ -326,8 +328,8 @@ namespace Syncfusion.XlsIO.Implementation
             {
                 html.AppendLine($"<h2>{WebUtility.HtmlEncode(sheet.Name)}</h2>");
                 html.AppendLine("<table>");
-                int lastColumn = sheet.LastColumn;
-                for (int row = 1; row <= sheet.LastRow; row++)
+                int lastRow = sheet.LastRow, lastColumn = sheet.LastColumn;
+                for (int row = 1; row <= lastRow; row++)
                 {
                     html.Append("<tr>");
                     for (int col = 1; col <= lastColumn; col++)
