@@ -17,8 +17,11 @@ namespace DocConverter.Tests
     /// The conversion run as the Convert button starts it: queue, rows, statistics, history,
     /// pause, cancel and the report.
     /// </summary>
-    public class ConversionRunTests
+    public class ConversionRunTests : IDisposable
     {
+        // Some tests run the queue with one job so that they can act between two files.
+        public void Dispose() => GlobalConfig.Settings.MaxThreads = 3;
+
         private static string MakeDocx(FormDriver d, string name, string text)
         {
             string path = Path.Combine(d.Folder, name);
@@ -131,28 +134,21 @@ namespace DocConverter.Tests
             using (var d = new FormDriver())
             {
                 GlobalConfig.Settings.MaxThreads = 1;
-                try
-                {
-                    var files = Enumerable.Range(1, 4).Select(i => d.MakeFile($"f{i}.txt")).ToArray();
-                    WhenFirstFileIsDone(d, "btnPauseResume_Click", null, EventArgs.Empty);
-                    var run = Convert(d, files, Path.Combine(d.Folder, "out"));
-                    var until = DateTime.Now.AddSeconds(3);
-                    while (DateTime.Now < until) Application.DoEvents();
+                var files = Enumerable.Range(1, 4).Select(i => d.MakeFile($"f{i}.txt")).ToArray();
+                WhenFirstFileIsDone(d, "btnPauseResume_Click", null, EventArgs.Empty);
+                var run = Convert(d, files, Path.Combine(d.Folder, "out"));
+                var until = DateTime.Now.AddSeconds(3);
+                while (DateTime.Now < until) Application.DoEvents();
 
-                    Assert.False(run.IsCompleted);
-                    Assert.Equal(LanguageManager.GetString("txtWaiting"), RowStatus(d, files[3]));
-                    Assert.Equal(LanguageManager.GetString("BtnResume"), d.Get<Button>("btnPauseResume").Text);
-                    Assert.True(d.Get<Button>("btnPauseResume").Enabled && d.Get<Button>("btnPdfCancelQueue").Enabled);
+                Assert.False(run.IsCompleted);
+                Assert.Equal(LanguageManager.GetString("txtWaiting"), RowStatus(d, files[3]));
+                Assert.Equal(LanguageManager.GetString("BtnResume"), d.Get<Button>("btnPauseResume").Text);
+                Assert.True(d.Get<Button>("btnPauseResume").Enabled && d.Get<Button>("btnPdfCancelQueue").Enabled);
 
-                    d.Call("btnPauseResume_Click", null, EventArgs.Empty);
-                    d.Wait(run);
-                    Assert.Equal(4, d.Get<ConversionStats>("stats").SuccessCount);
-                    Assert.False(d.Get<Button>("btnPauseResume").Enabled);
-                }
-                finally
-                {
-                    GlobalConfig.Settings.MaxThreads = 3;
-                }
+                d.Call("btnPauseResume_Click", null, EventArgs.Empty);
+                d.Wait(run);
+                Assert.Equal(4, d.Get<ConversionStats>("stats").SuccessCount);
+                Assert.False(d.Get<Button>("btnPauseResume").Enabled);
             }
         }
 
@@ -162,21 +158,14 @@ namespace DocConverter.Tests
             using (var d = new FormDriver())
             {
                 GlobalConfig.Settings.MaxThreads = 1;
-                try
-                {
-                    var files = Enumerable.Range(1, 4).Select(i => d.MakeFile($"f{i}.txt")).ToArray();
-                    WhenFirstFileIsDone(d, "ProcessCmdKey", new Message(), Keys.Escape);
-                    var run = Convert(d, files, Path.Combine(d.Folder, "out"));
-                    d.Wait(run);
+                var files = Enumerable.Range(1, 4).Select(i => d.MakeFile($"f{i}.txt")).ToArray();
+                WhenFirstFileIsDone(d, "ProcessCmdKey", new Message(), Keys.Escape);
+                var run = Convert(d, files, Path.Combine(d.Folder, "out"));
+                d.Wait(run);
 
-                    Assert.Equal(LanguageManager.GetString("txtCancelled"), RowStatus(d, files[3]));
-                    Assert.Contains(LanguageManager.GetString("txtConversionCanceled"), d.Log);
-                    Assert.False(d.Get<bool>("isConverting"));
-                }
-                finally
-                {
-                    GlobalConfig.Settings.MaxThreads = 3;
-                }
+                Assert.Equal(LanguageManager.GetString("txtCancelled"), RowStatus(d, files[3]));
+                Assert.Contains(LanguageManager.GetString("txtConversionCanceled"), d.Log);
+                Assert.False(d.Get<bool>("isConverting"));
             }
         }
 
@@ -186,27 +175,20 @@ namespace DocConverter.Tests
             using (var d = new FormDriver())
             {
                 GlobalConfig.Settings.MaxThreads = 1;
-                try
-                {
-                    var close = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                    d.Answer = DialogResult.No;
-                    WhenFirstFileIsDone(d, "FormMain_FormClosing", d.Form, close);
-                    d.Wait(Convert(d, Enumerable.Range(1, 3).Select(i => d.MakeFile($"f{i}.txt")).ToArray(), Path.Combine(d.Folder, "out")));
-                    Assert.True(close.Cancel);
-                    Assert.Equal(LanguageManager.GetString("txtConversionInProgressQuit"), d.Dialogs.Last());
-                    Assert.Equal(3, d.Get<ConversionStats>("stats").SuccessCount);
+                var close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                d.Answer = DialogResult.No;
+                WhenFirstFileIsDone(d, "FormMain_FormClosing", d.Form, close);
+                d.Wait(Convert(d, Enumerable.Range(1, 3).Select(i => d.MakeFile($"f{i}.txt")).ToArray(), Path.Combine(d.Folder, "out")));
+                Assert.True(close.Cancel);
+                Assert.Equal(LanguageManager.GetString("txtConversionInProgressQuit"), d.Dialogs.Last());
+                Assert.Equal(3, d.Get<ConversionStats>("stats").SuccessCount);
 
-                    close = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                    d.Answer = DialogResult.Yes;
-                    WhenFirstFileIsDone(d, "FormMain_FormClosing", d.Form, close);
-                    d.Wait((Task)d.Call("RunConversionAsync"));
-                    Assert.False(close.Cancel);
-                    Assert.Contains(LanguageManager.GetString("txtConversionCanceled"), d.Log);
-                }
-                finally
-                {
-                    GlobalConfig.Settings.MaxThreads = 3;
-                }
+                close = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                d.Answer = DialogResult.Yes;
+                WhenFirstFileIsDone(d, "FormMain_FormClosing", d.Form, close);
+                d.Wait((Task)d.Call("RunConversionAsync"));
+                Assert.False(close.Cancel);
+                Assert.Contains(LanguageManager.GetString("txtConversionCanceled"), d.Log);
             }
         }
     }
