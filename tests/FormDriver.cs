@@ -29,8 +29,9 @@ namespace DocConverter.Tests
             {
                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal).ToList())
                 {
+                    // A message box keeps its text in a field; another dialog is described by its controls.
                     var message = dialog.GetType().GetField("msgbox_text", Flags)?.GetValue(dialog) as string;
-                    Dialogs.Add(message ?? dialog.Text);
+                    Dialogs.Add(message ?? string.Join(" | ", new[] { dialog.Text }.Concat(Texts(dialog))));
                     dialog.DialogResult = Answer;
                 }
             };
@@ -90,6 +91,11 @@ namespace DocConverter.Tests
         {
             WaitFor(() => task.IsCompleted);
             task.GetAwaiter().GetResult();
+        }
+
+        private static IEnumerable<string> Texts(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(Texts(c)));
         }
 
         /// <summary>Writes a file of the given size into the test folder.</summary>

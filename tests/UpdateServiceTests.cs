@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -69,9 +68,8 @@ namespace DocConverter.Tests
         }
 
         /// <summary>
-        /// Serves the manifest (and a file) on a free local port, runs a manual check from a shown owner
-        /// form, answers the update prompt with <paramref name="answer"/> and every message box with OK,
-        /// and returns the texts of the dialogs in the order they appeared.
+        /// Serves the manifest (and a file) on a free local port, runs a manual check from the main
+        /// window, answers every dialog with <paramref name="answer"/> and returns their texts in order.
         /// </summary>
         private static List<string> RunManualCheck(string manifest, DialogResult answer, string fileName = null, byte[] file = null)
         {
@@ -85,41 +83,13 @@ namespace DocConverter.Tests
             Task.Run(() => Serve(listener, files));
 
             string savedUrl = GlobalConfig.Settings.UpdateUrl;
-            var dialogs = new List<string>();
-            Exception failure = null;
             try
             {
-                GlobalConfig.Settings.UpdateUrl = root + "manifest.json";
-                using (var owner = new Form())
-                using (var timer = new Timer { Interval = 100 })
+                using (var d = new FormDriver { Answer = answer })
                 {
-                    // Modal dialogs run their own message loop on this thread, so the timer still ticks.
-                    var answered = new HashSet<Form>();
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            if (form != owner && form.Visible && !form.InvokeRequired && answered.Add(form))
-                            {
-                                dialogs.Add(Describe(form));
-                                form.DialogResult = Controls(form).OfType<Button>().Any(b => b.DialogResult == answer) ? answer : DialogResult.OK;
-                            }
-                        }
-                    };
-                    owner.Shown += async (s, e) =>
-                    {
-                        timer.Start();
-                        try
-                        {
-                            await UpdateService.CheckAndPromptAsync(owner, true);
-                        }
-                        catch (Exception ex)
-                        {
-                            failure = ex;
-                        }
-                        owner.Close();
-                    };
-                    Application.Run(owner);
+                    GlobalConfig.Settings.UpdateUrl = root + "manifest.json";
+                    d.Wait(UpdateService.CheckAndPromptAsync(d.Form, true));
+                    return d.Dialogs;
                 }
             }
             finally
@@ -127,23 +97,6 @@ namespace DocConverter.Tests
                 GlobalConfig.Settings.UpdateUrl = savedUrl;
                 listener.Close();
             }
-            if (failure != null)
-                throw failure;
-            return dialogs;
-        }
-
-        /// <summary>
-        /// A form's caption and texts; Mono's message box paints its text, kept in the field msgbox_text.
-        /// </summary>
-        private static string Describe(Form form)
-        {
-            FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return string.Join(" | ", new[] { form.Text, field?.GetValue(form) as string }.Concat(Controls(form).Select(c => c.Text)));
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         private static int FreePort()
