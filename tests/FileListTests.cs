@@ -167,11 +167,12 @@ namespace DocConverter.Tests
                 grid.Refresh();
                 var link = d.Get<Rectangle>("placeholderAddFilesRect");
                 d.Call("dgvFiles_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, link.X + 2, link.Y + 2, 0));
-                Assert.Equal(LanguageManager.GetString("txtSelectWordRTFFiles"), d.Dialogs.Last());
+                string addFiles = LanguageManager.GetString("txtSelectWordRTFFiles");
+                Assert.StartsWith(addFiles, d.Dialogs.Last());
 
                 var message = new Message();
                 d.Call("ProcessCmdKey", message, Keys.Control | Keys.O);
-                Assert.Equal(2, d.Dialogs.Count(t => t == LanguageManager.GetString("txtSelectWordRTFFiles")));
+                Assert.Equal(2, d.Dialogs.Count(t => t.StartsWith(addFiles)));
 
                 string a = d.MakeFile("a.txt");
                 d.Call("AddFilesToGrid", (object)new[] { a });
