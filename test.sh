@@ -10,7 +10,7 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 config_home=$(mktemp -d)
 log=$(mktemp)
 XDG_CONFIG_HOME="$config_home" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" \
-    mono "$runner" tests/bin/Release/net48/DocConverter.Tests.dll 2>&1 | tee "$log"
+    mono "$runner" tests/bin/Release/net48/DocConverter.Tests.dll -noshadow 2>&1 | tee "$log"
 rm -rf "$config_home"
 
 summary=$(grep -E "Total: [0-9]+" "$log" | tail -n 1)
