@@ -228,10 +228,7 @@ namespace DocConverter
             {
                 btnModeConvert.Text        = LanguageManager.GetString("txtDocToPDF");
                 btnModePdfExtract.Text     = LanguageManager.GetString("txtPDFToDoc");
-                lblModeTitre.Text          = LanguageManager.GetString("txtDocToPDF");
-                // This line overwrites the assignment just above it, so lblModeTitre always shows
-                // the txtPDFToDoc text here.
-                lblModeTitre.Text          = LanguageManager.GetString("txtPDFToDoc");
+                lblModeTitre.Text          = LanguageManager.GetString(_isPdfExtractMode ? "txtPDFToDoc" : "txtDocToPDF");
                 btnClearGrid.Text          = LanguageManager.GetString("txtClearGrid");
                 btnConvert.Text            = LanguageManager.GetString("txtConvert");
                 btnGenerateReport.Text     = LanguageManager.GetString("BtnGenerateReport");

@@ -19,6 +19,7 @@ namespace DocConverter.Tests
                 {
                     d.Call(item, null, EventArgs.Empty);
                     Assert.Equal(convert, d.Get<Button>("btnConvert").Text);
+                    Assert.Equal(LanguageManager.GetString("txtDocToPDF"), d.Get<Label>("lblModeTitre").Text);
                     var grid = d.Get<DataGridView>("dgvFiles");
                     Assert.Contains(header, grid.Columns["colFileName"].HeaderText + "|" + grid.Columns["colSize"].HeaderText);
                     Assert.Equal(code, GlobalConfig.Settings.Language);
