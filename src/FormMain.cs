@@ -312,12 +312,13 @@ namespace DocConverter
             var status = result.Success ? ConversionStatus.Success
                 : result.IsCancelled ? ConversionStatus.Cancelled : ConversionStatus.Error;
             SetFileStatus(result.File.Name, status, result.ErrorMessage);
-            UpdateUI(() =>
+            // Counted on the worker, before the queue ends, so the run's closing line has every result.
+            lock (stats)
             {
                 if (result.Success) stats.SuccessCount++;
                 else stats.ErrorCount++;
-                UpdateStatistics();
-            });
+            }
+            UpdateUI(UpdateStatistics);
         }
 
         private void QueueManager_OnStatusChanged(QueueStatus status)

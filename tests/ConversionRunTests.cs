@@ -112,6 +112,17 @@ namespace DocConverter.Tests
             }
         }
 
+        [Fact]
+        public void TheClosingLogLineCountsEveryResultOfTheRun()
+        {
+            using (var d = new FormDriver())
+            {
+                string[] files = { d.MakeFile("a.txt"), MakePng(d, "b.png"), d.MakeFile("c.xlsx"), d.MakeFile("d.png") };
+                d.Wait(Convert(d, files, ""));
+                Assert.Contains($"{LanguageManager.GetString("txtConversionCompleted")} 2 {LanguageManager.GetString("txtSuccessful")}, 2 {LanguageManager.GetString("txtErrors")}", d.Log);
+            }
+        }
+
         /// <summary>
         /// Runs a FormMain handler on the window's thread as soon as the first file is done, before
         /// the queue may start another one.
