@@ -72,6 +72,17 @@ namespace DocConverter.Tests
         }
 
         [Fact]
+        public void TextToPdf_KeepsAccentedLetters()
+        {
+            string input = Path.Combine(_dir, "noel.txt");
+            File.WriteAllLines(input, new[] { "Café crème à Noël", "İstanbul ğüşöç" });
+
+            Assert.True(Convert(input, "PDF"));
+
+            Assert.Equal("Café crème à Noël İstanbul ğüşöç", PdfText(Out("noel.pdf")));
+        }
+
+        [Fact]
         public void TextToPng_GivesOnePageImagePerPage()
         {
             Assert.True(Convert(MakeText(), "PNG"));

@@ -88,7 +88,7 @@ namespace DocConverter.Tests
                 @"{\*\generator Hidden;}\f0 Quarterly Report\par The alpha paragraph.\par The {\b bravo} caf\'e9.\par}");
             Assert.True(Convert(rtf, "PDF"), string.Join("\n", _log));
             string text = PdfText(Out("letter.pdf"));
-            AssertInOrder(text, "Quarterly", "alpha", "bravo", "cafe.");
+            AssertInOrder(text, "Quarterly", "alpha", "bravo", "café.");
             Assert.DoesNotContain("Arial", text);
             Assert.DoesNotContain("Hidden", text);
         }

@@ -1,6 +1,7 @@
 // Stand-in for Syncfusion.Pdf (PdfDocument, pages, page settings): a small working replacement over PdfPig.
-// Pages are written as they are drawn on, with a PdfPig PdfDocumentBuilder and the Standard 14 Helvetica fonts.
+// Pages are written as they are drawn on, with a PdfPig PdfDocumentBuilder and the font that TextFont picks.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -15,6 +16,9 @@ namespace Syncfusion.Pdf
     {
         private readonly PdfDocumentBuilder builder = new PdfDocumentBuilder();
         private PdfDocumentBuilder.AddedFont regular, bold;
+        // The TrueType font objects in use, [0] regular and [1] bold, and the characters each holds.
+        private readonly PdfDocumentBuilder.AddedFont[] trueTypeFonts = new PdfDocumentBuilder.AddedFont[2];
+        private readonly HashSet<char>[] trueTypeChars = new HashSet<char>[2];
 
         public PdfDocument()
         {
@@ -51,14 +55,35 @@ namespace Syncfusion.Pdf
             return builder.AddPage(size.Width, size.Height);
         }
 
-        internal PdfDocumentBuilder.AddedFont Font(bool isBold)
+        // Writes text that Clean has passed. PdfPig takes at most 255 distinct characters in a TrueType font
+        // object, so the text goes on in a fresh object of the same file once the one in use is full.
+        internal void AddText(PdfPageBuilder page, string text, float size, PdfPoint at, bool isBold)
         {
-            if (isBold)
-                return bold ?? (bold = builder.AddStandard14Font(Standard14Font.HelveticaBold));
-            return regular ?? (regular = builder.AddStandard14Font(Standard14Font.Helvetica));
+            if (TextFont.TrueTypeFiles == null)
+            {
+                page.AddText(text, size, at, isBold
+                    ? bold ?? (bold = builder.AddStandard14Font(Standard14Font.HelveticaBold))
+                    : regular ?? (regular = builder.AddStandard14Font(Standard14Font.Helvetica)));
+                return;
+            }
+            int style = isBold ? 1 : 0;
+            for (int start = 0, end; start < text.Length; start = end)
+            {
+                var chars = trueTypeChars[style];
+                if (chars == null || chars.Count == 255 && !chars.Contains(text[start]))
+                {
+                    trueTypeFonts[style] = builder.AddTrueTypeFont(TextFont.TrueTypeFiles[style]);
+                    trueTypeChars[style] = chars = new HashSet<char>();
+                }
+                for (end = start; end < text.Length && (chars.Count < 255 || chars.Contains(text[end])); end++)
+                    chars.Add(text[end]);
+                string run = text.Substring(start, end - start);
+                page.AddText(run, size, at, trueTypeFonts[style]);
+                at = new PdfPoint(at.X + TextFont.Width(run, size, isBold), at.Y);
+            }
         }
 
-        // Tabs become four spaces; a character Helvetica cannot write becomes its letter without accent,
+        // Tabs become four spaces; a character the font cannot write becomes its letter without accent,
         // a space, or '?' (one for a surrogate pair).
         internal static string Clean(string text, bool isBold)
         {
@@ -69,7 +94,7 @@ namespace Syncfusion.Pdf
                 {
                     sb.Append("    ");
                 }
-                else if (Helvetica.CharWidth(c, isBold) >= 0)
+                else if (TextFont.CharWidth(c, isBold) >= 0)
                 {
                     sb.Append(c);
                 }
@@ -81,7 +106,7 @@ namespace Syncfusion.Pdf
                 else
                 {
                     string decomposed = c.ToString().Normalize(NormalizationForm.FormD);
-                    bool hasBase = decomposed.Length > 1 && Helvetica.CharWidth(decomposed[0], isBold) >= 0;
+                    bool hasBase = decomposed.Length > 1 && TextFont.CharWidth(decomposed[0], isBold) >= 0;
                     sb.Append(hasBase ? decomposed[0] : char.IsWhiteSpace(c) ? ' ' : '?');
                 }
             }

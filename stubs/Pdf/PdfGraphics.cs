@@ -30,7 +30,7 @@ namespace Syncfusion.Pdf.Graphics
                 return;
             Color c = brush.Color;
             page.Builder.SetTextAndFillColor(c.R, c.G, c.B);
-            page.Builder.AddText(text, font.Size, page.ToPdf(point.X, point.Y + font.Size * PdfFont.Ascent), page.Document.Font(font.Bold));
+            page.Document.AddText(page.Builder, text, font.Size, page.ToPdf(point.X, point.Y + font.Size * PdfFont.Ascent), font.Bold);
         }
 
         public void DrawLine(PdfPen pen, PointF point1, PointF point2)
@@ -135,7 +135,7 @@ namespace Syncfusion.Pdf.Graphics
             foreach (string paragraph in text.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n'))
             {
                 string cleaned = PdfDocument.Clean(paragraph, font.Bold);
-                foreach (string line in Wrap(cleaned, s => Helvetica.Width(s, font.Size, font.Bold), layoutRectangle.Width))
+                foreach (string line in Wrap(cleaned, s => TextFont.Width(s, font.Size, font.Bold), layoutRectangle.Width))
                 {
                     if (y + lineHeight > layoutRectangle.Bottom && y > layoutRectangle.Y)
                     {

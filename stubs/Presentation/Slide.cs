@@ -120,7 +120,7 @@ namespace Syncfusion.Presentation
                     foreach (Paragraph paragraph in shape.Items)
                     {
                         var lines = paragraph.Text.Split('\n').SelectMany(text =>
-                            PdfTextElement.Wrap(text, t => Helvetica.Width(t, paragraph.Size), shape.Bounds.Width - 14.4f));
+                            PdfTextElement.Wrap(text, t => TextFont.Width(t, paragraph.Size), shape.Bounds.Width - 14.4f));
                         foreach (string line in lines)
                         {
                             if (line.Length > 0)

@@ -59,7 +59,7 @@ namespace Syncfusion.ExcelToPdfConverter
             float left = (float)setup.LeftMargin * 72, top = (float)setup.TopMargin * 72;
             float clientWidth = paper.Width - left - (float)setup.RightMargin * 72;
             float clientHeight = paper.Height - top - (float)setup.BottomMargin * 72;
-            var grid = new SheetGrid(sheet, 1, 1, sheet.LastRow, sheet.LastColumn, text => Helvetica.Width(text, SheetGrid.FontSize));
+            var grid = new SheetGrid(sheet, 1, 1, sheet.LastRow, sheet.LastColumn, text => TextFont.Width(text, SheetGrid.FontSize));
 
             bool onePage = layout == LayoutOptions.FitSheetOnOnePage;
             float scale = 1;
