@@ -28,8 +28,7 @@ namespace Syncfusion.Pdf.Graphics
         private static readonly TrueTypeFont[] TrueType = TrueTypeFiles?.Select(file => TrueTypeFontParser.Parse(new TrueTypeDataBytes(file))).ToArray();
 
         // Helvetica advance widths (1/1000 em) by character, found through each glyph's name; [0] regular, [1] bold.
-        private static readonly Dictionary<char, double>[] HelveticaWidths = TrueType != null ? null
-            : new[] { Load(Standard14Font.Helvetica), Load(Standard14Font.HelveticaBold) };
+        private static readonly Dictionary<char, double>[] HelveticaWidths = { Load(Standard14Font.Helvetica), Load(Standard14Font.HelveticaBold) };
 
         private static Dictionary<char, double> Load(Standard14Font font)
         {
