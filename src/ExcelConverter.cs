@@ -337,7 +337,7 @@ namespace DocConverter
                         if (FormMain.firstWorksheet)
                             break;
                     }
-                    catch (Exception ex)
+                    catch (Exception ex) when (!(ex is OperationCanceledException))
                     {
                         updateLog?.Invoke($"❌ {LanguageManager.GetString("txtError")} {LanguageManager.GetString("txtWorksheet")} '{worksheet.Name}' : {ex.Message}", true);
                     }
@@ -412,6 +412,9 @@ namespace DocConverter
                         Directory.CreateDirectory(imgFolder);
                         using (FileStream dataStream = new FileStream(dataFile, FileMode.Open, FileAccess.Read))
                         {
+                            // The first opening only gave the sheet count; it is closed before the
+                            // file is opened again here.
+                            workbook.Close();
                             workbook = application.Workbooks.Open(dataStream);
                             HtmlSaveOptions htmlsaveoptions = new HtmlSaveOptions();
                             // The HTML shows each cell's displayed text, with number and date
@@ -734,11 +737,11 @@ namespace DocConverter
                             {
 
                                 int maxRow;
-                                // Rows per image: with pagination on, MaxRowPerImage is used only
-                                // when above 20, otherwise 80. With pagination off it is 200. For
-                                // example, MaxRowPerImage 15 gives 80, and 150 gives 150.
+                                // Rows per image: with pagination on, MaxRowPerImage is used
+                                // within the settings' range from 10, otherwise 80. With pagination
+                                // off it is 200. For example, MaxRowPerImage 15 gives 15, and 5 gives 80.
                                 if (GlobalConfig.Settings.ApplyPagination)
-                                    maxRow = GlobalConfig.Settings.MaxRowPerImage > 20
+                                    maxRow = GlobalConfig.Settings.MaxRowPerImage >= 10
                                             ? GlobalConfig.Settings.MaxRowPerImage
                                             : 80;
                                 else
@@ -883,9 +886,10 @@ namespace DocConverter
             try
             {
                 ThrowIfCancelled();
-                int rowCount = sheet.Rows.Length;
-                // Sheets with no rows produce no image. Errors are logged here and not rethrown,
-                // so the caller keeps going.
+                // Rows are drawn from row 1 to the last used row.
+                int rowCount = sheet.UsedRange.LastRow;
+                // Sheets with no rows produce no image. Errors are logged here and rethrown, so
+                // the caller reports the conversion as failed.
                 if (rowCount < 1) return;
 
                 string outputFile1 = Path.GetFileNameWithoutExtension(outputFile);
@@ -899,7 +903,7 @@ namespace DocConverter
                     sheet.PageSetup.FitToPagesWide = 1;
                     sheet.PageSetup.FitToPagesTall = 0;
                 }
-                sheet.Range[1, lastCol].AutofitColumns();
+                sheet.UsedRange.AutofitColumns();
 
                 string newfileName;
                 // At or below maxRow, the whole sheet becomes a single image with no page suffix.
@@ -944,6 +948,7 @@ namespace DocConverter
             catch (Exception ex)
             {
                 updateLog?.Invoke($"{inputFile}: {LanguageManager.GetString("txtErrorConvertingImageToWorksheet")}: {ex.Message}", true);
+                throw;
             }
         }
         /// <summary>
@@ -1033,10 +1038,10 @@ namespace DocConverter
 
                         if (usedRange != null)
                         {
-                            for (int row = 1; row <= usedRange.Rows.Length; row++)
+                            for (int row = 1; row <= usedRange.LastRow; row++)
                             {
                                 List<string> rowValues = new List<string>();
-                                for (int col = 1; col <= usedRange.Columns.Length; col++)
+                                for (int col = 1; col <= usedRange.LastColumn; col++)
                                 {
                                     // Utiliser DisplayText au lieu de .Value pour avoir le texte formaté
                                     string cellValue = sheet[row, col].DisplayText;
@@ -1102,7 +1107,7 @@ namespace DocConverter
                         {
                             // En-têtes
                             htmlContent.AppendLine("<thead><tr>");
-                            for (int col = 1; col <= usedRange.Columns.Length; col++)
+                            for (int col = 1; col <= usedRange.LastColumn; col++)
                             {
                                 htmlContent.AppendLine($"<th>{LanguageManager.GetString("txtColumn")} {col}</th>");
                             }
@@ -1110,10 +1115,10 @@ namespace DocConverter
 
                             // Données
                             htmlContent.AppendLine("<tbody>");
-                            for (int row = 1; row <= usedRange.Rows.Length; row++)
+                            for (int row = 1; row <= usedRange.LastRow; row++)
                             {
                                 htmlContent.AppendLine("<tr>");
-                                for (int col = 1; col <= usedRange.Columns.Length; col++)
+                                for (int col = 1; col <= usedRange.LastColumn; col++)
                                 {
                                     string cellValue = sheet[row, col].DisplayText;
                                     htmlContent.AppendLine($"<td>{WebUtility.HtmlEncode(cellValue)}</td>");
@@ -1143,8 +1148,9 @@ namespace DocConverter
         }
 
         /// <summary>
-        /// Writes one sheet with a "=== name ===" first line, then one line per used row joined by
-        /// delimiter. Errors are logged and not rethrown.
+        /// Writes one sheet with a "=== name ===" first line, then one line per row up to the last
+        /// used one, joined by delimiter. Errors are logged and rethrown, so the caller does not
+        /// count the sheet.
         /// </summary>
         public void ConvertSingleWorksheetToText(IWorksheet worksheet, string outputFile, string delimiter, Action<string, bool> updateLog)
         {
@@ -1158,10 +1164,10 @@ namespace DocConverter
                 IRange usedRange = worksheet.UsedRange;
                 if (usedRange != null)
                 {
-                    for (int row = 1; row <= usedRange.Rows.Length; row++)
+                    for (int row = 1; row <= usedRange.LastRow; row++)
                     {
                         List<string> rowValues = new List<string>();
-                        for (int col = 1; col <= usedRange.Columns.Length; col++)
+                        for (int col = 1; col <= usedRange.LastColumn; col++)
                         {
                             string cellValue = worksheet[row, col].DisplayText;
                             rowValues.Add(cellValue);
@@ -1175,6 +1181,7 @@ namespace DocConverter
             catch (Exception ex)
             {
                 updateLog?.Invoke($"❌ {Path.GetFileName(outputFile)} : {LanguageManager.GetString("txtConversionError")} Excel → HTML: {ex.Message}", true);
+                throw;
             }
         }
 
@@ -1198,7 +1205,7 @@ namespace DocConverter
             {
                 // En-têtes
                 htmlContent.AppendLine("<thead><tr>");
-                for (int col = 1; col <= usedRange.Columns.Length; col++)
+                for (int col = 1; col <= usedRange.LastColumn; col++)
                 {
                     htmlContent.AppendLine($"<th>{LanguageManager.GetString("txtColumn")} {col}</th>");
                 }
@@ -1206,10 +1213,10 @@ namespace DocConverter
 
                 // Données
                 htmlContent.AppendLine("<tbody>");
-                for (int row = 1; row <= usedRange.Rows.Length; row++)
+                for (int row = 1; row <= usedRange.LastRow; row++)
                 {
                     htmlContent.AppendLine("<tr>");
-                    for (int col = 1; col <= usedRange.Columns.Length; col++)
+                    for (int col = 1; col <= usedRange.LastColumn; col++)
                     {
                         string cellValue = worksheet[row, col].DisplayText;
                         htmlContent.AppendLine($"<td>{WebUtility.HtmlEncode(cellValue)}</td>");

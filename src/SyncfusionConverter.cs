@@ -286,7 +286,7 @@ namespace DocConverter
 
                     using (DocToPDFConverter converter = new DocToPDFConverter())
                     {
-                        PdfDocument pdfDocument = converter.ConvertToPDF(wordDocument);
+                        using PdfDocument pdfDocument = converter.ConvertToPDF(wordDocument);
                         // The output path is checked again just before writing, and the stream
                         // then uses whatever path this call returns.
                         outputFile = DocConverter.Helpers.SyncfusionInitializer.CheckIfFileExists(outputFile, updateLog);
@@ -391,7 +391,7 @@ namespace DocConverter
                     {
                         // updateStatus is called without a null check, so callers must always pass
                         // it; the catch below also relies on it.
-                        updateStatus(file.Name, $"{successCount} {LanguageManager.GetString("txtConvertedPages")}");
+                        updateStatus(file.FullName, $"{successCount} {LanguageManager.GetString("txtConvertedPages")}");
                         updateLog?.Invoke($"✅ {file.Name} → {outputFormat} ({successCount} {LanguageManager.GetString("txtPages")})", false);
                         return true;
                     }
@@ -402,7 +402,7 @@ namespace DocConverter
             }
             catch (Exception ex)
             {
-                updateStatus(file.Name, $"{LanguageManager.GetString("txtError")}: {ex.Message}");
+                updateStatus(file.FullName, $"{LanguageManager.GetString("txtError")}: {ex.Message}");
                 updateLog?.Invoke($"❌ {file.Name} : {LanguageManager.GetString("txtImageConversionError")}: {ex.Message}", true);
                 return false;
             }
@@ -616,8 +616,9 @@ namespace DocConverter
                     document.ChartToImageConverter.ScalingMode = (ScalingMode)96; // 96 DPI
 
                     // The page numbers in the file names are startPage + i + 1. For example,
-                    // startPage 2 gives "-page-003" for the first image.
-                    Image[] imageStreams = document.RenderAsImages(startPage, endPage, ImageType.Metafile);
+                    // startPage 2 gives "-page-003" for the first image. The second argument is
+                    // the number of pages, from startPage to endPage included.
+                    Image[] imageStreams = document.RenderAsImages(startPage, endPage - startPage + 1, ImageType.Metafile);
                     int convertedCount = 0;
 
                     try
@@ -861,7 +862,7 @@ namespace DocConverter
                 ThrowIfCancelled();
 
                 StringBuilder sb = new StringBuilder();
-                PdfLoadedDocument loadedDocument = new PdfLoadedDocument(inputFile);
+                using PdfLoadedDocument loadedDocument = new PdfLoadedDocument(inputFile);
                 foreach (PdfLoadedPage page in loadedDocument.Pages)
                 {
                     ThrowIfCancelled();
@@ -895,7 +896,7 @@ namespace DocConverter
                 case ".dot": return FormatType.Doc;//.dot
                 case ".dotm": return FormatType.Dotm;//.dotm
                 case ".rtf": return FormatType.Rtf;
-                case ".txt": return FormatType.Txt;
+                case ".txt": case ".csv": case ".tsv": return FormatType.Txt;
                 case ".html": return FormatType.Html;
                 case ".htm": return FormatType.Html;
                 default: return FormatType.Docx;

@@ -176,6 +176,8 @@ namespace DocConverter.Tests
 
                 Assert.Equal(LanguageManager.GetString("txtCancelled"), RowStatus(d, files[3]));
                 Assert.Contains(LanguageManager.GetString("txtConversionCanceled"), d.Log);
+                // The file that waited for a free job when the cancel came is still counted.
+                Assert.Equal(4, d.Get<Services.QueueManager>("_queueManager").TotalCount);
                 Assert.False(d.Get<bool>("isConverting"));
             }
         }

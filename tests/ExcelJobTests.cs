@@ -44,8 +44,9 @@ namespace DocConverter.Tests
             s.MaxRowPerImage = 80;
         }
 
-        // A workbook with the sheets "Fruit" (a header, two fruits, then extraRows numbered items) and "Notes".
-        private string MakeXlsx(int extraRows = 0)
+        // A workbook with the sheets "Fruit" (a header, two fruits, then extraRows numbered items) and "Notes",
+        // each starting offset rows below and columns right of A1.
+        private string MakeXlsx(int extraRows = 0, int offset = 0)
         {
             var fruit = new List<object[]> { new object[] { "Product", "Qty", "Price" }, new object[] { "Apple", 3, 1.25 }, new object[] { "Pear", 12, 0.5 } };
             fruit.AddRange(Enumerable.Range(1, extraRows).Select(i => new object[] { "Item" + i, i, 0 }));
@@ -62,7 +63,7 @@ namespace DocConverter.Tests
                     var part = workbook.AddNewPart<WorksheetPart>();
                     part.Worksheet = new Worksheet(new SheetData(rows.Select((row, r) => new Row(row.Select((value, c) =>
                     {
-                        var cell = new Cell { CellReference = (char)('A' + c) + (r + 1).ToString() };
+                        var cell = new Cell { CellReference = (char)('A' + c + offset) + (r + 1 + offset).ToString() };
                         if (value is string text)
                         {
                             cell.DataType = CellValues.InlineString;
@@ -73,7 +74,7 @@ namespace DocConverter.Tests
                             cell.CellValue = new CellValue(System.Convert.ToDouble(value));
                         }
                         return cell;
-                    })) { RowIndex = (uint)(r + 1) })));
+                    })) { RowIndex = (uint)(r + 1 + offset) })));
                     workbook.Workbook.Sheets.Append(new Sheet { Name = name, SheetId = id++, Id = workbook.GetIdOfPart(part) });
                 }
             }
@@ -118,15 +119,30 @@ namespace DocConverter.Tests
             Assert.Contains("Tea & Cake <b>ok</b>", text);
         }
 
-        [Fact]
-        public void WorkbookToCsv_WritesEverySheet()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void WorkbookToCsv_WritesEverySheet(bool perSheet)
         {
-            Run(MakeXlsx(), "CSV");
+            SetOptions(perSheet, false);
 
-            string csv = Read("two-sheets.csv");
+            // The data starts at B2, so the used range does not begin at A1.
+            string csv = string.Concat(Run(MakeXlsx(offset: 1), "CSV").Select(Read));
             Assert.Contains("=== Fruit ===", csv);
-            Assert.Contains("Apple,3,1.25", csv);
-            Assert.Contains("Tea & Cake,<b>ok</b>", csv);
+            Assert.Contains(",Apple,3,1.25", csv);
+            Assert.Contains(",Pear,12,0.5", csv);
+            Assert.Contains(",Tea & Cake,<b>ok</b>", csv);
+        }
+
+        [Fact]
+        public void IndividualPerWorksheet_DoesNotCountASheetThatCannotBeWritten()
+        {
+            SetOptions(true, false);
+            Directory.CreateDirectory(Path.Combine(_outDir, "two-sheets_Fruit.TXT"));
+
+            Assert.True(Convert(MakeXlsx(), "TXT"));
+            Assert.Contains(_log, line => line.StartsWith("✅ 1/2 "));
+            Assert.NotEmpty(_errors);
         }
 
         [Fact]

@@ -109,6 +109,26 @@ namespace DocConverter.Tests
         {
             Assert.True(Convert(MakeFile("notes.txt", "First line <b>\nSecond line\n"), "HTML"), string.Join("\n", _log));
             AssertInOrder(File.ReadAllText(Out("notes.html")), "<p>First line &lt;b&gt;</p>", "<p>Second line</p>");
+
+            Assert.True(Convert(MakeFile("rows.csv", "a;b\n"), "HTML"), string.Join("\n", _log));
+            Assert.Contains("<p>a;b</p>", File.ReadAllText(Out("rows.html")));
+        }
+
+        [Fact]
+        public void PageRangeToPng_WritesThePagesFromStartToEnd()
+        {
+            string path = Path.Combine(_dir, "long.docx");
+            using (var doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                doc.AddMainDocumentPart().Document = new Document(new Body(Enumerable.Range(1, 200).Select(i => new Paragraph(new Run(new Text("Line " + i))))));
+            }
+            string output = Directory.CreateDirectory(Out("")).FullName;
+            using (var conv = new SyncfusionConverter())
+            {
+                conv.SetImgResolutionDPI(300, 85);
+                Assert.True(conv.ConvertWordToPageRange(new FileInfo(path), output, "png", 2, 2, (msg, isError) => _log.Add(msg)), string.Join("\n", _log));
+            }
+            Assert.Equal(new[] { "long-page-003.png" }, Directory.GetFiles(output).Select(Path.GetFileName));
         }
 
         [Fact]

@@ -174,21 +174,25 @@ namespace DocConverter.Services
                 // running conversions finish.
                 await WaitIfPaused(cancellationToken);
 
+                // Limits running conversions to _maxParallelJobs; the slot is released in the
+                // worker's finally block whether the conversion succeeds, fails or throws. It is
+                // taken before the dequeue, so a cancel during this wait leaves the file pending.
+                await semaphore.WaitAsync(cancellationToken);
+
                 // An empty queue ends the run; files added after this point wait for the next
                 // StartProcessingAsync call.
                 if (!_fileQueue.TryDequeue(out var file))
                 {
+                    semaphore.Release();
                     break;
                 }
 
-                // The pending count drops as soon as a file is dequeued, before a slot is free, so
-                // a file waiting on the semaphore counts neither as pending nor as finished and
-                // TotalCount dips until it completes.
+                // The pending count drops as soon as a file is dequeued, so a running file counts
+                // neither as pending nor as finished and TotalCount dips until it completes.
                 Interlocked.Decrement(ref _pendingCount);
-                // Limits running conversions to _maxParallelJobs; the slot is released in the
-                // worker's finally block whether the conversion succeeds, fails or throws.
-                await semaphore.WaitAsync(cancellationToken);
 
+                // The worker runs even when cancellation comes before it starts, so the slot is
+                // released and the file counted; processFileAction sees the cancellation itself.
                 var task = Task.Run(() =>
                 {
                     FileConversionResult? result = null;
@@ -241,7 +245,7 @@ namespace DocConverter.Services
                         // still pending; callbacks may arrive out of order.
                         OnProgressChanged?.Invoke(ProcessedCount + FailedCount, TotalCount);
                     }
-                }, cancellationToken);
+                });
 
                 tasks.Add(task);
 
@@ -258,6 +262,9 @@ namespace DocConverter.Services
             // Waits for every started conversion, so StartProcessingAsync returns only once
             // in-flight files have reported their results.
             await Task.WhenAll(tasks);
+
+            // A cancel that the loop test saw still ends the run as cancelled.
+            cancellationToken.ThrowIfCancellationRequested();
         }
 
         /// <summary>
@@ -299,8 +306,8 @@ namespace DocConverter.Services
         {
             // Cancels only the wait for a slot and the pause delay; a conversion already running
             // keeps going unless processFileAction itself throws OperationCanceledException.
+            // IsProcessing stays set until the run itself ends, so no second run starts meanwhile.
             _cts?.Cancel();
-            IsProcessing = false;
             _isPaused = false;
         }
 

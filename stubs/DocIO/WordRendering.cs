@@ -20,19 +20,19 @@ namespace Syncfusion.DocIO.DLS
 
         public Image RenderAsImages(int pageIndex, ImageType type)
         {
-            return RenderAsImages(pageIndex, pageIndex, type)[0];
+            return RenderAsImages(pageIndex, 1, type)[0];
         }
 
-        // Pages startPageIndex to endPageIndex, both included; an end past the last page stops there.
-        public Image[] RenderAsImages(int startPageIndex, int endPageIndex, ImageType type)
+        // noOfPages pages from startPageIndex on; a count past the last page stops there.
+        public Image[] RenderAsImages(int startPageIndex, int noOfPages, ImageType type)
         {
             using (var font = new Font(FontFamily.GenericSansSerif, 11f, GraphicsUnit.Point))
             using (var format = StringFormat.GenericTypographic)
             {
                 var pages = LayoutPages(font, format);
-                if (startPageIndex < 0 || startPageIndex >= pages.Count || endPageIndex < startPageIndex)
+                if (startPageIndex < 0 || startPageIndex >= pages.Count || noOfPages < 1)
                     throw new ArgumentOutOfRangeException(nameof(startPageIndex), $"The document has {pages.Count} page(s)");
-                return pages.Skip(startPageIndex).Take(Math.Min(endPageIndex, pages.Count - 1) - startPageIndex + 1)
+                return pages.Skip(startPageIndex).Take(noOfPages)
                     .Select(lines => DrawPage(lines, font, format)).ToArray();
             }
         }

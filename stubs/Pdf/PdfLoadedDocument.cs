@@ -9,7 +9,7 @@ using PigDocument = UglyToad.PdfPig.PdfDocument;
 
 namespace Syncfusion.Pdf.Parsing
 {
-    public class PdfLoadedDocument
+    public class PdfLoadedDocument : IDisposable
     {
         private readonly PigDocument document;
 
@@ -25,6 +25,8 @@ namespace Syncfusion.Pdf.Parsing
         {
             document.Dispose();
         }
+
+        public void Dispose() => document.Dispose();
     }
 
     public class PdfLoadedPageCollection : IEnumerable

@@ -167,9 +167,15 @@ namespace Syncfusion.XlsIO.Implementation
         int IChartShapes.Count => 0;
         public IPageSetup PageSetup => Setup;
         public IHPageBreaks HPageBreaks => this;
-        public IRange UsedRange => new RangeImpl(this, 1, 1, LastRow, LastColumn);
+        // From the first to the last filled cell, as the library gives it; A1 when the sheet is empty.
+        public IRange UsedRange => new RangeImpl(this, FirstRow, FirstColumn, LastRow, LastColumn);
         public IRange Range => UsedRange;
         public IRange this[int row, int column] => new RangeImpl(this, row, column, row, column);
+
+        private int FirstRow => Math.Max(1, Cells.FindIndex(row => !row.All(IsEmpty)) + 1);
+
+        private int FirstColumn => Cells.Select(row => Array.FindIndex(row, value => !IsEmpty(value)) + 1)
+            .Where(column => column > 0).DefaultIfEmpty(1).Min();
 
         internal int LastRow
         {
