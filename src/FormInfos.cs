@@ -82,8 +82,10 @@ namespace DocConverter
             BackColor = t.FormBackground;
             ForeColor = t.FormForeground;
             textBoxGNU.BackColor = t.GroupBackground;
+            textBoxInfo.BackColor = t.GroupBackground;
             lblEvvidex.ForeColor = t.AccentGold;
             groupBoxGNU.ForeColor = t.AccentGold;
+            groupBoxInfo.ForeColor = t.AccentGold;
 
             btnClose.BackColor = t.ButtonPrimaryBackground;
             btnClose.ForeColor = t.ButtonPrimaryForeground;

@@ -58,7 +58,7 @@ namespace DocConverter
                     string ext = SyncfusionInitializer.GetExtensionNoDot(fileName);
 
                     // The column order here is icon, name, size, full path, status, extension.
-                    // UpdateFileStatus uses indexes 1 and 4, and GetSelectedPathsFromGrid falls
+                    // UpdateFileStatus uses indexes 3 and 4, and GetSelectedPathsFromGrid falls
                     // back to index 3, so all of them rely on this order.
                     grid.Rows.Add(
                         GetFileIcon(fileName),
@@ -138,15 +138,15 @@ namespace DocConverter
         /// <summary>
         /// Met à jour le statut d'un fichier
         /// </summary>
-        private void UpdateFileStatus(string fileName, string status)
+        private void UpdateFileStatus(string filePath, string status)
         {
             UpdateUI(() =>
             {
                 foreach (DataGridViewRow row in ActiveGrid.Rows)
                 {
-                    // Compares column 1, the file name, by exact string. The status goes into
+                    // Compares column 3, the full path, by exact string. The status goes into
                     // column 4, and only the first matching row is updated.
-                    if (row.Cells[1].Value?.ToString() == fileName)
+                    if (row.Cells[3].Value?.ToString() == filePath)
                     {
                         row.Cells[4].Value = status;
                         break;
@@ -158,10 +158,10 @@ namespace DocConverter
         /// <summary>
         /// Update grid row status (icons + colours + auto-scroll + fonts).
         /// </summary>
-        private void SetFileStatus(string fileName, ConversionStatus status, string message = "")
+        private void SetFileStatus(string filePath, ConversionStatus status, string message = "")
         {
             var grid = ActiveGrid;
-            string colFileName = _isPdfExtractMode ? "colPdfFileName" : "colFileName";
+            string colFullPath = ActiveColFullPath;
             string colStatusName = _isPdfExtractMode ? "colPdfStatus" : "colStatus";
 
             // Status updates come from the conversion queue's threads, so the call re-posts itself
@@ -172,17 +172,16 @@ namespace DocConverter
                 // update is dropped silently instead.
                 if (this.IsDisposed || !this.IsHandleCreated)
                     return;
-                grid.BeginInvoke(new Action<string, ConversionStatus, string>(SetFileStatus), fileName, status, message);
+                grid.BeginInvoke(new Action<string, ConversionStatus, string>(SetFileStatus), filePath, status, message);
                 return;
             }
 
             var theme = ThemeManager.Current;
             foreach (DataGridViewRow row in grid.Rows)
             {
-                // Rows are matched on the displayed file name, not the full path, so only the
-                // first row with that name gets the status; two files with the same name in
-                // different folders share one match.
-                if (row.Cells[colFileName].Value?.ToString() == fileName)
+                // Rows are matched on the full path, so two files with the same name in different
+                // folders each get their own status.
+                if (row.Cells[colFullPath].Value?.ToString() == filePath)
                 {
                     string statusText;
                     Color statusColor;
@@ -241,8 +240,7 @@ namespace DocConverter
 
                     // Style for status column
                     row.Cells[colStatusName].Style.ForeColor = statusColor;
-                    // A new Font is created for every status change on the matched row.
-                    row.Cells[colStatusName].Style.Font = new Font("Segoe UI", 8.5f, FontStyle.Bold);
+                    row.Cells[colStatusName].Style.Font = StatusFont;
 
                     break;
                 }
@@ -327,11 +325,6 @@ namespace DocConverter
             var grid = ActiveGrid;
             var files = ActiveFiles;
 
-            // AllowUserToAddRows is turned on around the rebuild and turned off again after it, so
-            // the grid ends with no placeholder new row.
-            grid.AllowUserToAddRows = true;
-            grid.Refresh();
-
             UpdateLog(LanguageManager.GetString("txtProcessingOfSubmitted"));
 
             var newFiles = filePaths
@@ -365,9 +358,13 @@ namespace DocConverter
                 return;
             }
 
-            // Files added here are not put into ActiveFileIndex; only AddFile and RemoveByPaths
-            // touch that index.
+            // AllowUserToAddRows is turned on around the rebuild and turned off again after it, so
+            // the grid ends with no placeholder new row.
+            grid.AllowUserToAddRows = true;
+            grid.Refresh();
+
             files.AddRange(filesToAdd);
+            ActiveFileIndex.UnionWith(filesToAdd.Select(f => f.FullName));
 
             UpdateFilesGrid();
 
@@ -470,6 +467,7 @@ namespace DocConverter
             grid.Refresh();
 
             files.AddRange(validFiles);
+            ActiveFileIndex.UnionWith(validFiles.Select(f => f.FullName));
             UpdateFilesGrid();
 
             grid.AllowUserToAddRows = false;
@@ -874,13 +872,14 @@ namespace DocConverter
                     {
                         for (int i = 0; i < grid.Columns.Count; i++)
                         {
-                            // Only the full-path column of either mode is written. Each value is
-                            // followed by ";" and no line break, so all paths end up on one line,
-                            // and ReadCsvFile splits them apart again on the same separator.
+                            // Only the full-path column of either mode is written, in quotes so a
+                            // comma or ";" in a path stays part of it. Each value is followed by ";"
+                            // and no line break, so all paths end up on one line, and ReadCsvFile
+                            // splits them apart again on the same separator.
                             if (grid.Columns[i].Name == ColFullPathName || grid.Columns[i].Name == PdfColFullPathName)
                             {
                                 string cellValue = row.Cells[i].Value?.ToString() ?? "";
-                                writer.Write(cellValue);
+                                writer.Write("\"" + cellValue.Replace("\"", "\"\"") + "\"");
                                 writer.Write(";");
                             }
                         }
@@ -1034,10 +1033,13 @@ namespace DocConverter
                     }
                 }
 
-                // Add files to the grid
+                // Add files to the grid; files of another type or already listed are refused
+                // there, so only the files that joined the list count as added.
                 if (filesToAdd.Count > 0)
                 {
+                    int countBefore = ActiveFiles.Count;
                     AddFilesToGrid(filesToAdd.ToArray());
+                    filesAdded = ActiveFiles.Count - countBefore;
                 }
 
                 // Display results summary

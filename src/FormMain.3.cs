@@ -127,7 +127,8 @@ namespace DocConverter
             var t = ThemeManager.Current;
             try
             {
-                Image badgeIcon = Properties.Resources.ImgAddFolder48;
+                // Each read of the resource gives a new bitmap, released after the drawing.
+                using Image badgeIcon = Properties.Resources.ImgAddFolder48;
 
                 if (badgeIcon != null)
                 {

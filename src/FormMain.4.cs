@@ -40,8 +40,7 @@ namespace DocConverter
             // The extra spaces around the text pad the label so it looks like a badge.
             lblFilesCounter.Text = $"  {count} {LanguageManager.GetString("txtFiles")}  ";
 
-            // A new Font object is created on every call and assigned to the label.
-            lblFilesCounter.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Bold);
+            lblFilesCounter.Font = CounterFont;
 
             if (count > 0)
             {
@@ -85,27 +84,27 @@ namespace DocConverter
         }
 
         /// <summary>
-        /// Each tick moves the colour one tenth of the way from the flash colour to the badge
+        /// Each tick moves the colour one tenth of the way from the flash colour to the counter's
         /// foreground. At 50 ms per tick, ten ticks take about 500 ms. At step 10 the timer stops
         /// and the exact target colour is set.
         /// </summary>
         private void CounterFlashTimer_Tick(object sender, System.EventArgs e)
         {
             _counterFlashStep++;
+            // The flash ends on the colour UpdateFilesCounter chose: the badge's, or the empty
+            // list's when the count is zero.
+            var target = ActiveFiles.Count > 0 ? DocConverter.UI.ThemeManager.Current.CounterBadgeForeground
+                                               : DocConverter.UI.ThemeManager.Current.CounterEmptyForeground;
 
             // This check runs before the blend, so t only takes the values 0.1 to 0.9. The final
             // colour is set exactly, with no rounding.
             if (_counterFlashStep >= 10)
             {
                 _counterFlashTimer.Stop();
-                // The flash always ends on CounterBadgeForeground, even when the count is zero.
-                // That replaces the CounterEmptyForeground that UpdateFilesCounter set before the
-                // flash.
-                lblFilesCounter.ForeColor = DocConverter.UI.ThemeManager.Current.CounterBadgeForeground;
+                lblFilesCounter.ForeColor = target;
                 return;
             }
 
-            var target = DocConverter.UI.ThemeManager.Current.CounterBadgeForeground;
             // Example: at step 5, t = 0.5. Going from R=200 to R=100 gives 200 + (100-200)*0.5 =
             // 150.
             float t    = _counterFlashStep / 10f;

@@ -43,6 +43,9 @@ namespace DocConverter
         private ConversionStats stats = new ConversionStats();
         private readonly Stopwatch _runWatch = new Stopwatch();
         private readonly FilePreview _preview = new FilePreview();
+        // One font each for the status cells and the file counter, shared by every update.
+        private static readonly Font StatusFont = new Font("Segoe UI", 8.5f, FontStyle.Bold);
+        private static readonly Font CounterFont = new Font("Segoe UI", 9f, FontStyle.Bold);
         private readonly PreviewTarget _previewTarget;
 
         // One file list and one duplicate index per grid: Document-to-PDF and PDF-to-Document.
@@ -55,23 +58,7 @@ namespace DocConverter
         private List<FileInfo> ActiveFiles => _isPdfExtractMode ? _pdfFiles : _files;
         private string ActiveColFullPath => _isPdfExtractMode ? PdfColFullPathName : ColFullPathName;
 
-        /// <summary>
-        /// The index is rebuilt when files reached the list without it (dialog, drop, import),
-        /// so a file already listed is never added twice.
-        /// </summary>
-        private HashSet<string> ActiveFileIndex
-        {
-            get
-            {
-                var index = _isPdfExtractMode ? _pdfFileIndex : _fileIndex;
-                if (index.Count != ActiveFiles.Count)
-                {
-                    index.Clear();
-                    index.UnionWith(ActiveFiles.Select(f => f.FullName));
-                }
-                return index;
-            }
-        }
+        private HashSet<string> ActiveFileIndex => _isPdfExtractMode ? _pdfFileIndex : _fileIndex;
 
         public FormMain()
         {
@@ -216,7 +203,7 @@ namespace DocConverter
             var token = _conversionCts.Token;
             stats = new ConversionStats { TotalFiles = files.Count };
             foreach (var file in files)
-                SetFileStatus(file.Name, ConversionStatus.Pending);
+                SetFileStatus(file.FullName, ConversionStatus.Pending);
             toolStripProgressBar.Maximum = files.Count;
             UpdateProgress(0);
             UpdateStatistics();
@@ -243,7 +230,7 @@ namespace DocConverter
                 // Rows that never started keep no "waiting" status after a cancel.
                 var done = new HashSet<string>(_queueManager.GetProcessedFiles().Concat(_queueManager.GetFailedFiles()).Select(f => f.FullName));
                 foreach (var file in files.Where(f => !done.Contains(f.FullName)))
-                    SetFileStatus(file.Name, ConversionStatus.Cancelled);
+                    SetFileStatus(file.FullName, ConversionStatus.Cancelled);
             }
             isConverting = false;
             UpdateStatistics();
@@ -276,7 +263,7 @@ namespace DocConverter
         private FileConversionResult ConvertQueuedFile(FileInfo file, CancellationToken token)
         {
             token.ThrowIfCancellationRequested();
-            SetFileStatus(file.Name, ConversionStatus.InProgress);
+            SetFileStatus(file.FullName, ConversionStatus.InProgress);
 
             string error = null;
             var started = DateTime.Now;
@@ -311,7 +298,7 @@ namespace DocConverter
         {
             var status = result.Success ? ConversionStatus.Success
                 : result.IsCancelled ? ConversionStatus.Cancelled : ConversionStatus.Error;
-            SetFileStatus(result.File.Name, status, result.ErrorMessage);
+            SetFileStatus(result.File.FullName, status, result.ErrorMessage);
             // Counted on the worker, before the queue ends, so the run's closing line has every result.
             lock (stats)
             {
@@ -466,10 +453,11 @@ namespace DocConverter
         {
             var lines = rtb.Lines;
             if (lines.Length <= maxLines) return;
-            // Array.Resize keeps the first maxLines entries. With 2000 lines kept and 2005
-            // present, the last 5 are removed.
-            Array.Resize(ref lines, maxLines);
-            rtb.Lines = lines;
+            // The text after the first maxLines lines is selected and cleared, so the lines kept
+            // keep their colours. With 2000 lines kept and 2005 present, the last 5 are removed.
+            int keptLength = lines.Take(maxLines).Sum(line => line.Length + 1);
+            rtb.Select(keptLength, rtb.TextLength - keptLength);
+            rtb.SelectedText = "";
             rtb.SelectionStart = 0;
             rtb.SelectionLength = 0;
         }
@@ -580,7 +568,7 @@ namespace DocConverter
                 return;
             }
 
-            var sfd = new SaveFileDialog
+            using var sfd = new SaveFileDialog
             {
                 Filter = LanguageManager.GetString("txtPDFFilesFilter"),
                 Title = LanguageManager.GetString("txtSaveReport"),

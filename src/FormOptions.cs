@@ -214,8 +214,6 @@ namespace DocConverter
             if (settings.TimeoutSeconds < 0 || settings.TimeoutSeconds > 3600)
             {
                 settings.TimeoutSeconds = 0;
-
-                OnLogMessage("✅ Paramètres sauvegardés avec succès");
             }
 
             // Gérer la case source
@@ -236,8 +234,9 @@ namespace DocConverter
                     {
                         MessageBox.Show(LanguageManager.GetString("txtFolderCreationError") + ": " + ex.Message,
                                         LanguageManager.GetString("txtError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // Returning here keeps the dialog open and skips GlobalConfig.Save, but
-                        // the fields assigned above are already on the shared settings object.
+                        // Returning here keeps the dialog open and skips GlobalConfig.Save; the
+                        // fields assigned above go back to their saved values.
+                        GlobalConfig.Revert();
                         return;
                     }
                 }
@@ -284,9 +283,8 @@ namespace DocConverter
 
 
             settings.MaxRowPerImage = (int)numMaxRowPerImg.Value;
-            // The accepted range is 20-400 while the control allows 10-200, so a chosen 10 is
-            // saved as 80.
-            if (settings.MaxRowPerImage < 20 || settings.MaxRowPerImage > 400)
+            // The accepted range is the control's own, 10-200.
+            if (settings.MaxRowPerImage < 10 || settings.MaxRowPerImage > 200)
             {
                 settings.MaxRowPerImage = 80; // Reset to default
             }
@@ -318,6 +316,7 @@ namespace DocConverter
                 DocConverter.UI.ThemeManager.SetTheme(selectedTheme);
 
             GlobalConfig.Save(); // persist settings
+            OnLogMessage("✅ Paramètres sauvegardés avec succès");
 
             this.DialogResult = DialogResult.OK;
             this.Close();

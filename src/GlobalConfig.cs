@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 using DocConverter.Helpers;
 
@@ -30,6 +31,16 @@ namespace DocConverter
             {
             }
             return new AppSettings();
+        }
+
+        /// <summary>
+        /// Puts the saved values back into the shared settings, dropping changes not saved.
+        /// </summary>
+        public static void Revert()
+        {
+            var saved = Load();
+            foreach (var property in typeof(AppSettings).GetProperties().Where(p => p.CanWrite))
+                property.SetValue(Settings, property.GetValue(saved));
         }
 
         public static void Save()

@@ -51,6 +51,7 @@ namespace DocConverter.Tests
                     GlobalConfig.Settings.SubFolder = true;
                     d.Call("LoadFilesFromFolder", d.Folder);
                     Assert.Equal(new[] { top, deep }, d.GridPaths());
+                    Assert.Equal(2, d.Get<System.Collections.Generic.List<FileInfo>>("ActiveFiles").Count);
                 }
                 finally
                 {
@@ -73,6 +74,10 @@ namespace DocConverter.Tests
                 d.Call("FilesDragDrop", d.Form, drop);
                 Assert.Equal(new[] { pdf }, d.GridPaths());
                 Assert.Contains(LanguageManager.GetString("txtAllFilesAreAlreadyInTheList"), d.Log);
+
+                // A folder holding the dropped file adds it no second time.
+                d.Call("LoadFilesFromFolder", d.Folder);
+                Assert.Single(d.Get<System.Collections.Generic.List<FileInfo>>("ActiveFiles"));
             }
         }
 

@@ -37,12 +37,14 @@ namespace DocConverter.Tests
                 FormDriver.Field<CheckBox>(options, "checkBoxFitSheet").Checked = true;
                 FormDriver.Field<ComboBox>(options, "cmbTheme").SelectedItem = "Light";
                 FormDriver.Field<ComboBox>(options, "cmbDefaultOutputFileType").SelectedItem = "PNG";
+                FormDriver.Field<NumericUpDown>(options, "numMaxRowPerImg").Value = 15;
                 try
                 {
                     FormDriver.Invoke(options, "btnSaveOptions_Click", null, EventArgs.Empty);
                     string json = File.ReadAllText(Path.Combine(SyncfusionInitializer.AppPaths.GetUserAppRoot(), "settings.json"));
                     Assert.Contains("\"MaxThreads\": 2", json);
                     Assert.Contains("\"Theme\": \"Light\"", json);
+                    Assert.Contains("\"MaxRowPerImage\": 15", json);
 
                     d.Call("ApplySettings");
                     Assert.True(FormMain.fitSheetOnOnePage);
@@ -55,6 +57,7 @@ namespace DocConverter.Tests
                     settings.MaxThreads = 3;
                     settings.FitSheetOnOnePage = FormMain.fitSheetOnOnePage = false;
                     settings.DefaultFormat = "PDF";
+                    settings.MaxRowPerImage = 80;
                     ThemeManager.SetTheme("Dark");
                     GlobalConfig.Save();
                 }
