@@ -887,7 +887,8 @@ namespace DocConverter
             {
                 ThrowIfCancelled();
                 // Rows are drawn from row 1 to the last used row.
-                int rowCount = sheet.UsedRange.LastRow;
+                IRange usedRange = sheet.UsedRange;
+                int rowCount = usedRange.LastRow;
                 // Sheets with no rows produce no image. Errors are logged here and rethrown, so
                 // the caller reports the conversion as failed.
                 if (rowCount < 1) return;
@@ -897,13 +898,13 @@ namespace DocConverter
                 // The extension taken from outputFile keeps its dot and is used in the file name,
                 // while outputFormat is passed separately to ImageSaver.
                 string outputFileFormat = Path.GetExtension(outputFile).ToLower();
-                int lastCol = sheet.UsedRange.LastColumn;
+                int lastCol = usedRange.LastColumn;
                 if (GlobalConfig.Settings.FitAllColumns)
                 {
                     sheet.PageSetup.FitToPagesWide = 1;
                     sheet.PageSetup.FitToPagesTall = 0;
                 }
-                sheet.UsedRange.AutofitColumns();
+                usedRange.AutofitColumns();
 
                 string newfileName;
                 // At or below maxRow, the whole sheet becomes a single image with no page suffix.

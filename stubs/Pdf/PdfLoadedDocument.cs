@@ -23,7 +23,7 @@ namespace Syncfusion.Pdf.Parsing
 
         public void Close(bool completely)
         {
-            document.Dispose();
+            Dispose();
         }
 
         public void Dispose() => document.Dispose();
