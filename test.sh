@@ -9,8 +9,14 @@ dotnet build tests/DocConverter.Tests.csproj -c Release -nologo -v quiet || { ec
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 config_home=$(mktemp -d)
 log=$(mktemp)
-XDG_CONFIG_HOME="$config_home" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" \
+# Xvfb picks a display that it can really listen on and writes its number to fd 3 once it is ready.
+Xvfb -displayfd 3 -screen 0 1600x1000x24 -nolisten tcp 3>"$config_home/display" 2>"$config_home/xvfb.log" &
+xvfb_pid=$!
+for _ in $(seq 100); do [ -s "$config_home/display" ] && break; sleep 0.1; done
+if [ ! -s "$config_home/display" ]; then cat "$config_home/xvfb.log"; echo "0 passed, 1 failed"; exit 1; fi
+DISPLAY=":$(cat "$config_home/display")" XDG_CONFIG_HOME="$config_home" MONO_IOMAP=all \
     mono "$runner" tests/bin/Release/net48/DocConverter.Tests.dll -noshadow 2>&1 | tee "$log"
+kill "$xvfb_pid"
 rm -rf "$config_home"
 
 summary=$(grep -E "Total: [0-9]+" "$log" | tail -n 1)
