@@ -13,7 +13,7 @@ log=$(mktemp)
 Xvfb -displayfd 3 -screen 0 1600x1000x24 -nolisten tcp 3>"$config_home/display" 2>"$config_home/xvfb.log" &
 xvfb_pid=$!
 for _ in $(seq 100); do [ -s "$config_home/display" ] && break; sleep 0.1; done
-if [ ! -s "$config_home/display" ]; then cat "$config_home/xvfb.log"; echo "0 passed, 1 failed"; exit 1; fi
+if [ ! -s "$config_home/display" ]; then kill "$xvfb_pid"; cat "$config_home/xvfb.log"; echo "0 passed, 1 failed"; exit 1; fi
 DISPLAY=":$(cat "$config_home/display")" XDG_CONFIG_HOME="$config_home" MONO_IOMAP=all \
     mono "$runner" tests/bin/Release/net48/DocConverter.Tests.dll -noshadow 2>&1 | tee "$log"
 kill "$xvfb_pid"
