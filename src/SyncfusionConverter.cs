@@ -16,7 +16,7 @@ using Syncfusion.PdfToImageConverter;
 using Syncfusion.Presentation;
 using Syncfusion.PresentationToPdfConverter;
 using Syncfusion.XlsIO;
-using Syncfusion.ExcelToPDFConverter;
+using Syncfusion.ExcelToPdfConverter;
 using Syncfusion.ExcelChartToImageConverter;
 using System.Text;
 using ImageType = Syncfusion.DocIO.DLS.ImageType;

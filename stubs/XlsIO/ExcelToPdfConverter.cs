@@ -134,12 +134,3 @@ namespace Syncfusion.ExcelToPdfConverter
         }
     }
 }
-
-namespace Syncfusion.ExcelToPDFConverter
-{
-    // The program also imports the namespace under this spelling; the converter lives in
-    // Syncfusion.ExcelToPdfConverter.
-    public static class ExcelToPdfNamespace
-    {
-    }
-}
