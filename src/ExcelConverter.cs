@@ -273,7 +273,6 @@ namespace DocConverter
             {
                 workbook = _excelEngine.Excel.Workbooks.Open(inputFile, ExcelOpenType.Automatic);
 
-                string baseFileName = Path.GetFileNameWithoutExtension(outputFile);
                 string outputFolder = FormMain.outputFolder;
                 int convertedCount = 0;
 
@@ -283,7 +282,6 @@ namespace DocConverter
                     try
                     {
                         ThrowIfCancelled();
-                        string PdfFileName1 = Path.Combine(outputFolder, baseFileName + "_" + GetSheetFileName(worksheet) + "." + FormMain.outputFormat);
                         //check if empty
                         int rowCount = worksheet.Rows.Length;
                         int chartCount = worksheet.Charts.Count;
@@ -317,13 +315,13 @@ namespace DocConverter
 
                         // The file name comes from the input file's base name plus the sheet name,
                         // not from outputFile.
-                        string pdfFileName2 = GetFileNameWithSheetName(worksheet, inputFile, outputFolder);
-                        pdfFileName2 = SyncfusionInitializer.CheckIfFileExists(pdfFileName2, updateLog);
+                        string pdfFileName = GetFileNameWithSheetName(worksheet, inputFile, outputFolder);
+                        pdfFileName = SyncfusionInitializer.CheckIfFileExists(pdfFileName, updateLog);
                         using (ExcelToPdfConverter converter = new ExcelToPdfConverter(worksheet))
                         {
                             using (Syncfusion.Pdf.PdfDocument document = converter.Convert(_converterSettings))
                             {
-                                using (FileStream fileStream = new FileStream(pdfFileName2, FileMode.Create))
+                                using (FileStream fileStream = new FileStream(pdfFileName, FileMode.Create))
                                 {
                                     document.Save(fileStream);
                                 }
@@ -430,9 +428,9 @@ namespace DocConverter
                             {
                                 foreach (IWorksheet worksheet in workbook.Worksheets)
                                 {
-                                    int rowCount1 = worksheet.Rows.Length;
-                                    int chartCount1 = worksheet.Charts.Count;
-                                    if (rowCount1 >= 1 || chartCount1 >= 1)
+                                    int rowCount = worksheet.Rows.Length;
+                                    int chartCount = worksheet.Charts.Count;
+                                    if (rowCount >= 1 || chartCount >= 1)
                                     {
                                         string sheetName = string.Join("_", worksheet.Name.Split(Path.GetInvalidFileNameChars()));
                                         string outFile = $"{Path.GetFileNameWithoutExtension(outputFile)}_{sheetName}.{outputFormat}";
@@ -793,8 +791,8 @@ namespace DocConverter
                                     // after the output base name and the sheet, ending in
                                     // _tmp.pdf.
                                     string tempPdf = outputDir + "\\" + baseName + "_" + sheetFileName + "_tmp.pdf";
-                                    string outputFile1 = outputDir + "\\" + baseName + "_" + sheetFileName + "." + FormMain.outputFormat;
-                                    outputFile1 = SyncfusionInitializer.CheckIfFileExists(outputFile1, updateLog);
+                                    string sheetOutputFile = outputDir + "\\" + baseName + "_" + sheetFileName + "." + FormMain.outputFormat;
+                                    sheetOutputFile = SyncfusionInitializer.CheckIfFileExists(sheetOutputFile, updateLog);
 
                                     using (ExcelToPdfConverter converter = new ExcelToPdfConverter(worksheet))
                                     {
@@ -825,8 +823,8 @@ namespace DocConverter
 
                                             for (int i = 0; i < images.Length; i++)
                                             {
-                                                outputFile1 = String.Format("{0}\\{1}_{2}_{3}.{4}", outputDir, baseName, sheetFileName, i, FormMain.outputFormat);
-                                                outputFile1 = SyncfusionInitializer.CheckIfFileExists(outputFile1, updateLog);
+                                                sheetOutputFile = String.Format("{0}\\{1}_{2}_{3}.{4}", outputDir, baseName, sheetFileName, i, FormMain.outputFormat);
+                                                sheetOutputFile = SyncfusionInitializer.CheckIfFileExists(sheetOutputFile, updateLog);
                                                 using Stream image = images[i];
                                                 using System.Drawing.Bitmap img = new System.Drawing.Bitmap(image);
                                                 // Copying into a new Bitmap gives an image that no
@@ -843,7 +841,7 @@ namespace DocConverter
                                                     if (dpi < 300 || dpi > 1200)
                                                         dpi = 300;
                                                     int quality = GlobalConfig.Settings.ImgResolution;
-                                                    ImageSaver.Save(fixedImg, outputFile1, FormMain.outputFormat, quality, dpi);
+                                                    ImageSaver.Save(fixedImg, sheetOutputFile, FormMain.outputFormat, quality, dpi);
                                                 }
                                             }
                                         }
@@ -893,7 +891,7 @@ namespace DocConverter
                 // the caller reports the conversion as failed.
                 if (rowCount < 1) return;
 
-                string outputFile1 = Path.GetFileNameWithoutExtension(outputFile);
+                string outputBaseName = Path.GetFileNameWithoutExtension(outputFile);
                 string outputDir = Path.GetDirectoryName(outputFile);
                 // The extension taken from outputFile keeps its dot and is used in the file name,
                 // while outputFormat is passed separately to ImageSaver.
@@ -911,7 +909,7 @@ namespace DocConverter
                 if (rowCount <= maxRow || maxRow == int.MaxValue)
                 {
                     //single image
-                    newfileName = Path.Combine(outputDir, outputFile1 + "_" + GetSheetFileName(sheet) + outputFileFormat);
+                    newfileName = Path.Combine(outputDir, outputBaseName + "_" + GetSheetFileName(sheet) + outputFileFormat);
                     newfileName = SyncfusionInitializer.CheckIfFileExists(newfileName, updateLog);
                     using (Image excelImage = sheet.ConvertToImage(1, 1, rowCount, lastCol))
                     {
@@ -932,7 +930,7 @@ namespace DocConverter
                         int end = Math.Min(start + maxRow, rowCount);
                         newfileName = Path.Combine(
                             outputDir,
-                            $"{outputFile1}_{GetSheetFileName(sheet)}_p{page}{outputFileFormat}"
+                            $"{outputBaseName}_{GetSheetFileName(sheet)}_p{page}{outputFileFormat}"
                         );
                         newfileName = SyncfusionInitializer.CheckIfFileExists(newfileName, updateLog);
                         sheet.PageSetup.LeftMargin = 0.7;

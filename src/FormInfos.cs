@@ -96,7 +96,7 @@ namespace DocConverter
             btnClose.Cursor = Cursors.Hand;
         }
 
-        private void btnCancelOptions_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -143,7 +143,7 @@ namespace DocConverter
             btnClose.TextAlign = ContentAlignment.MiddleLeft;
             btnClose.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnClose.UseVisualStyleBackColor = true;
-            btnClose.Click += btnCancelOptions_Click;
+            btnClose.Click += btnClose_Click;
             pictureBoxLogo.Image = Properties.Resources.IconOutline32;
             pictureBoxLogo.Location = new Point(17, 14);
             pictureBoxLogo.Name = "pictureBoxLogo";

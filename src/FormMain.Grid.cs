@@ -27,7 +27,7 @@ namespace DocConverter
         /// </summary>
         private string[] ReadTsvFile(string filePath)
         {
-            List<string> extensions = new List<string>();
+            List<string> lines = new List<string>();
             using (StreamReader reader = new StreamReader(filePath, Encoding.UTF8))
             {
                 string line;
@@ -38,16 +38,16 @@ namespace DocConverter
                         string[] parts = line.Split('\t');
                         foreach (string part in parts)
                         {
-                            string ext = part.Trim();
-                            if (!string.IsNullOrEmpty(ext))
+                            string cleanPart = part.Trim();
+                            if (!string.IsNullOrEmpty(cleanPart))
                             {
-                                extensions.Add(ext);
+                                lines.Add(cleanPart);
                             }
                         }
                     }
                 }
             }
-            return extensions.ToArray();
+            return lines.ToArray();
         }
         /// <summary>
         /// Separators inside double quotes are kept as text and a doubled quote inside quotes

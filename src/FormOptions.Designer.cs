@@ -697,7 +697,7 @@ namespace DocConverter
             this.tbResolution.TickFrequency = 10;
             this.tbResolution.TickStyle = System.Windows.Forms.TickStyle.TopLeft;
             this.tbResolution.Value = 85;
-            this.tbResolution.Scroll += new System.EventHandler(this.tbJpegQuality_Scroll);
+            this.tbResolution.Scroll += new System.EventHandler(this.tbResolution_Scroll);
             // 
             // lblMaxThreads
             // 

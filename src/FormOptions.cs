@@ -778,7 +778,7 @@ namespace DocConverter
             lblMaxRowPerImg.Enabled = checkBoxApplyPaginationPerImg.Checked;
         }
         //////////////////////////////////
-        private void tbJpegQuality_Scroll(object sender, EventArgs e)
+        private void tbResolution_Scroll(object sender, EventArgs e)
         {
             lblPourcTrackbar.Text = tbResolution.Value + "%";
 

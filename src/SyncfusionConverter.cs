@@ -57,13 +57,13 @@ namespace DocConverter
             _cancellationToken.ThrowIfCancellationRequested();
         }
 
-        public void SetImgResolutionDPI(int îmgDPI, int imgRes)
+        public void SetImgResolutionDPI(int imgDPI, int imgRes)
         {
             // Image quality
             _imgRes = (imgRes < 50 || imgRes > 100) ? 85 : imgRes;
 
             // Image resolution (DPI)
-            _imgDPI = (îmgDPI < 300 || îmgDPI > 1200) ? 300 : îmgDPI;
+            _imgDPI = (imgDPI < 300 || imgDPI > 1200) ? 300 : imgDPI;
         }
 
         #region Méthodes publiques principales
