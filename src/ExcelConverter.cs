@@ -402,13 +402,12 @@ namespace DocConverter
                         IApplication application = excelEngine.Excel;
                         application.DefaultVersion = ExcelVersion.Xlsx;
                         application.ChartToImageConverter = new ChartToImageConverter();
-                        string dataFile = inputFile;
                         string outputDir = Path.GetDirectoryName(outputFile) ?? Directory.GetCurrentDirectory();
                         string imgFolder = Path.Combine(outputDir, "img");
                         // Images that the HTML export produces, such as charts, are written to an
                         // "img" folder beside the output.
                         Directory.CreateDirectory(imgFolder);
-                        using (FileStream dataStream = new FileStream(dataFile, FileMode.Open, FileAccess.Read))
+                        using (FileStream dataStream = new FileStream(inputFile, FileMode.Open, FileAccess.Read))
                         {
                             // The first opening only gave the sheet count; it is closed before the
                             // file is opened again here.

@@ -337,8 +337,7 @@ namespace DocConverter
             {
                 if (_isPdfExtractMode)
                 {
-                    string msg2 = LanguageManager.GetString("txtNoValidWordRTFFilesFound");
-                    UpdateLog($"⚠️ {LanguageManager.GetString("txtPDFFilesFilter")} — {msg2}", true);
+                    UpdateLog($"⚠️ {LanguageManager.GetString("txtPDFFilesFilter")} — {LanguageManager.GetString("txtNoValidWordRTFFilesFound")}", true);
                 }
                 else
                 {

@@ -695,10 +695,9 @@ namespace DocConverter
 
             if (grid.Columns[e.ColumnIndex].Name == sizeColName)
             {
-                var val = e.Value;
                 // Only values stored as long are formatted; any other type is shown as is. Sizes
                 // use 1024 steps, e.g. 1536 becomes "1.5 KB" and 1048576 becomes "1.0 MB".
-                if (val is long bytes)
+                if (e.Value is long bytes)
                 {
                     if (bytes < 1024) e.Value = $"{bytes} B";
                     else if (bytes < 1024 * 1024) e.Value = $"{bytes / 1024.0:F1} KB";
@@ -718,10 +717,8 @@ namespace DocConverter
             // "1.5 KB"; values that are not long count as 0.
             if (e.Column.Name == sizeColName)
             {
-                var val1 = e.CellValue1;
-                long a = val1 is long l1 ? l1 : 0;
-                var val2 = e.CellValue2;
-                long b = val2 is long l2 ? l2 : 0;
+                long a = e.CellValue1 is long l1 ? l1 : 0;
+                long b = e.CellValue2 is long l2 ? l2 : 0;
                 e.SortResult = a.CompareTo(b);
                 e.Handled = true;
             }
@@ -887,14 +884,11 @@ namespace DocConverter
 
         private void AddGridContextMenu()
         {
-            var contextMenu = CreateGridContextMenu();
-
-            dgvFiles.ContextMenuStrip = contextMenu;
+            dgvFiles.ContextMenuStrip = CreateGridContextMenu();
 
             // Each grid gets its own menu instance; the items act on whichever grid is active, not
             // on the one that was clicked.
-            var contextMenu1 = CreateGridContextMenu();
-            dgvPdfFiles.ContextMenuStrip = contextMenu1;
+            dgvPdfFiles.ContextMenuStrip = CreateGridContextMenu();
         }
 
         private ContextMenuStrip CreateGridContextMenu()

@@ -70,7 +70,7 @@ namespace DocConverter
         public bool SourceFolder { get; set; }
         public bool SubFolder { get; set; }
         public int MaxThreads { get; set; } = 3;
-        public int TimeoutSeconds { get; set; } = 3600;
+        public int TimeoutSeconds { get; set; } = FormMain.DEFAULT_TIMEOUT;
         public int ImgDPI { get; set; } = 300;
         public int ImgResolution { get; set; } = 85;
         public string PaperSize { get; set; } = "A4";

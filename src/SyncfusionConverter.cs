@@ -438,7 +438,7 @@ namespace DocConverter
                         page.GetClientSize().Height - margin * 2
                     );
 
-                    PdfTextElement text = new PdfTextElement(txt, (PdfFont)font, brush);
+                    PdfTextElement text = new PdfTextElement(txt, font, brush);
                     text.StringFormat = new PdfStringFormat
                     {
                         WordWrap = PdfWordWrapType.Word,
@@ -773,16 +773,13 @@ namespace DocConverter
                     // Each slide starts with a header line and ends with an empty line. Each
                     // paragraph goes on its own line.
                     sb.AppendLine($"--- Slide {slideIndex + 1} ---");
-                    var localSlide = presentation.Slides[slideIndex];
-                    var shapes = localSlide.Shapes;
-                    foreach (var shape in shapes)
+                    foreach (var shape in presentation.Slides[slideIndex].Shapes)
                     {
                         // Only shapes that have a text body contribute text; pictures and other
                         // shapes are skipped.
                         if (shape is Syncfusion.Presentation.IShape textShape && textShape.TextBody != null)
                         {
-                            var paragraphs = textShape.TextBody.Paragraphs;
-                            foreach (var para in paragraphs)
+                            foreach (var para in textShape.TextBody.Paragraphs)
                             {
                                 sb.AppendLine(para.Text);
                             }
@@ -936,7 +933,7 @@ namespace DocConverter
                 // after the worker starts.
                 int timeoutSeconds = DocConverter.GlobalConfig.Settings.TimeoutSeconds > 0
                     ? DocConverter.GlobalConfig.Settings.TimeoutSeconds
-                    : 3600;
+                    : FormMain.DEFAULT_TIMEOUT;
 
                 bool completed = false;
                 Exception threadException = null;
@@ -1020,7 +1017,7 @@ namespace DocConverter
                 outputPptxPath = DocConverter.Helpers.SyncfusionInitializer.CheckIfFileExists(outputPptxPath, updateLog);
 
                 int timeoutSeconds = DocConverter.GlobalConfig.Settings.TimeoutSeconds > 0
-                ? DocConverter.GlobalConfig.Settings.TimeoutSeconds : 3600;
+                ? DocConverter.GlobalConfig.Settings.TimeoutSeconds : FormMain.DEFAULT_TIMEOUT;
 
                 bool completed = false;
                 Exception threadException = null;
