@@ -540,7 +540,6 @@ namespace DocConverter
             }
         }
 
-        //MARK: OTHER FUNCTIONS
         // Hepler Functions
 
         //set pagination

@@ -100,22 +100,22 @@ namespace DocConverter
                 var resources = Properties.Resources.ResourceManager;
 
                 if (ext == ".doc" || ext == ".docx" || ext == ".docm" || ext == ".dot" || ext == ".dotx" || ext == ".dotm")
-                    return (Bitmap)resources.GetObject("IconWordIcon")!;  // Your Word icon
+                    return (Bitmap)resources.GetObject("IconWordIcon")!;
                 if (ext == ".rtf")
-                    return (Bitmap)resources.GetObject("RTFIcon24")!;  // Your RTF icon
+                    return (Bitmap)resources.GetObject("RTFIcon24")!;
                 if (ext == ".xls" || ext == ".xlsx")
-                    return (Bitmap)resources.GetObject("IconExcelIcon")!;  // Your Excel icon
+                    return (Bitmap)resources.GetObject("IconExcelIcon")!;
                 if (ext == ".ppt" || ext == ".pptx")
-                    return (Bitmap)resources.GetObject("IconPowerPointIcon")!;  // Your PowerPoint icon
+                    return (Bitmap)resources.GetObject("IconPowerPointIcon")!;
                 if (ext == ".pdf")
-                    return (Bitmap)resources.GetObject("IconPDFIcon")!;  // Your PDF icon
+                    return (Bitmap)resources.GetObject("IconPDFIcon")!;
                 if (ext == ".txt" || ext == ".csv" || ext == ".tsv")
-                    return (Bitmap)resources.GetObject("IconTXTIcon")!;  // Your Txt icon
+                    return (Bitmap)resources.GetObject("IconTXTIcon")!;
                 if (ext == ".jpg" || ext == ".jpeg")
-                    return (Bitmap)resources.GetObject("IconJpeg32")!;  // Your JPG icon
+                    return (Bitmap)resources.GetObject("IconJpeg32")!;
                 if (ext == ".png")
-                    return (Bitmap)resources.GetObject("IconPNG32")!;  // Your PNG icon
-                return (Bitmap)resources.GetObject("IconDefaultFile")!;  // Your default file icon
+                    return (Bitmap)resources.GetObject("IconPNG32")!;
+                return (Bitmap)resources.GetObject("IconDefaultFile")!;
             }
             catch
             {

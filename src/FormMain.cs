@@ -382,11 +382,10 @@ namespace DocConverter
         }
 
         /// <summary>
-        /// Throttle les mises à jour UI - version simplifiée
+        /// Throttle les mises à jour UI
         /// </summary>
         private void UpdateUI(Action action)
         {
-            // Version simplifiée sans vérification de thread complexe
             if (this.IsDisposed || !this.IsHandleCreated)
                 return;
 
@@ -408,7 +407,7 @@ namespace DocConverter
         }
 
         /// <summary>
-        /// TON CODE INITIAL : Utilisant BeginInvoke pour l'efficacité sans attendre
+        /// Utilisant BeginInvoke pour l'efficacité sans attendre
         /// </summary>
         public void UpdateLog(string message, bool isError = false)
         {
@@ -523,7 +522,7 @@ namespace DocConverter
         }
 
         /// <summary>
-        /// TON CODE INITIAL : Nettoyage des ressources
+        /// Nettoyage des ressources
         /// </summary>
         private void CleanupResources()
         {

@@ -353,7 +353,6 @@ namespace DocConverter
             this.Close();
         }
 
-        // ✅ Apply the theme
         /// <summary>
         /// Performs ApplyTheme.
         /// </summary>
